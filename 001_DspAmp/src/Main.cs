@@ -483,8 +483,8 @@ namespace DspAmp
                                                 this.wiz.devconf.Sensitivity[i] = WndSensitivity.MAX_SENSITIVITY;
                                                 topography[i] = -1;
                                             }
-                                            this.wiz.SendMessageToWizard(2, 16, topography);
                                         }
+                                        this.wiz.SendMessageToWizard(2, 16, topography);
                                     }
                                     break;
                             }

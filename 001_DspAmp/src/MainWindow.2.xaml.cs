@@ -631,7 +631,7 @@ namespace DspAmp
                                 }
                                 else
                                 {
-                                    if (device_config.DeviceIO.OutChannels[index].ChannelType == 0x2B)
+                                    if (device_config.DeviceIO.OutChannels[index].ChannelType == 0x2B || device_config.DeviceIO.OutChannels[index].ChannelType == 0x33 || device_config.DeviceIO.OutChannels[index].ChannelType == 0x4B || device_config.DeviceIO.OutChannels[index].ChannelType == 0x53)
                                     {
                                         slave = 1;
                                     }
@@ -892,6 +892,7 @@ namespace DspAmp
 
                         DeviceWrite();
 
+                        device_config.Source = 0x00;
                         Message.MsgSource(0x00);
 
                         device_config.MasterVolume = (float)Math.Pow(10, (-9.0 / 4.0));

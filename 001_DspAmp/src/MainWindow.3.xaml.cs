@@ -74,7 +74,7 @@ namespace DspAmp
                     {
                         // mainlayout stays 0 unless the channel is one of four specific types (44,
                         // 52, 76 or 84). It becomes 1 when such a channel has no higher-band
-                        // partner, or its partner is of type 43.
+                        // partner, or its partner is of type 43, 51, 75 or 83.
                         int mainlayout = 0;
                         if ((device_config.DeviceIO.OutChannels[channel].ChannelType == 44) || (device_config.DeviceIO.OutChannels[channel].ChannelType == 52) || (device_config.DeviceIO.OutChannels[channel].ChannelType == 76) ||
                             (device_config.DeviceIO.OutChannels[channel].ChannelType == 84))
@@ -89,7 +89,7 @@ namespace DspAmp
                             }
                             else
                             {
-                                if (device_config.DeviceIO.OutChannels[tweeter_index].ChannelType == 43)
+                                if (device_config.DeviceIO.OutChannels[tweeter_index].ChannelType == 43 || device_config.DeviceIO.OutChannels[tweeter_index].ChannelType == 51 || device_config.DeviceIO.OutChannels[tweeter_index].ChannelType == 75 || device_config.DeviceIO.OutChannels[tweeter_index].ChannelType == 83)
                                 {
                                     mainlayout = 1;
                                 }
@@ -530,7 +530,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -548,7 +548,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -566,7 +566,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -584,7 +584,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -602,7 +602,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -620,7 +620,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -638,7 +638,7 @@ namespace DspAmp
             }
             else
             {
-                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0304"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0305"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd.ShowDialog();
             }
         }
@@ -763,7 +763,7 @@ namespace DspAmp
         /// </summary>
         private void HelpMenu_CheckForUpdatesOnStartupItem_Click(object sender, RoutedEventArgs e)
         {
-            string file_path = APPLICATION_DATA + @"\Audison\AP bit" + @"\config.xml";
+            string file_path = APPLICATION_DATA + "\\Qualenia\\AP bit\\config.xml";
             string enable;
             // Writes the item's IsChecked state, as it is after the click, to config.xml as "yes"
             // or "no".

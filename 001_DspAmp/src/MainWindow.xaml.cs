@@ -455,9 +455,9 @@ namespace DspAmp
                                     (device_config.DeviceIO.OutChannels[tmp_idx3].CanBridge == 1))
                                 {
                                     // The bridge partner is written from this band's own stored
-                                    // HpFr and HpSl values, not from the band it follows.
-                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpFr;
-                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpSl;
+                                    // LpFr and LpSl values, not from the band it follows.
+                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpFr;
+                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpSl;
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx3].FilterModel;
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpParams, 0);
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpParams, 0);
@@ -474,8 +474,8 @@ namespace DspAmp
                                     int tmp_idx4 = device_config.Get_LR_ChannelIndex(tmp_idx3);
                                     if ((tmp_idx4 >= 0 && tmp_idx4 <= 8))
                                     {
-                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpFr;
-                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpSl;
+                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpFr;
+                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpSl;
                                         device_config.ChannelXo[device_config.Preset, tmp_idx4].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx3].FilterModel;
                                         device_config.ChannelXo[device_config.Preset, tmp_idx3].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4].LpParams, 0);
                                         device_config.ChannelXo[device_config.Preset, tmp_idx3].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4].HpParams, 0);
@@ -484,9 +484,9 @@ namespace DspAmp
                                         if ((device_config.DeviceIO.OutChannels[tmp_idx4].Bridged) && 
                                             (device_config.DeviceIO.OutChannels[tmp_idx4].CanBridge == 1))
                                         {
-                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx4].HpFr;
-                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx4].HpSl;
-                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].FilterModel;
+                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpFr = device_config.ChannelXo[device_config.Preset, tmp_idx4].LpFr;
+                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpSl = device_config.ChannelXo[device_config.Preset, tmp_idx4].LpSl;
+                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx4].FilterModel;
                                             device_config.ChannelXo[device_config.Preset, tmp_idx4].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpParams, 0);
                                             device_config.ChannelXo[device_config.Preset, tmp_idx4].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpParams, 0);
                                             Message.MsgXo(device_config.Preset, (byte)(tmp_idx4 + 1), device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1]);
@@ -541,8 +541,8 @@ namespace DspAmp
                                 if ((device_config.DeviceIO.OutChannels[tmp_idx3].Bridged) && 
                                     (device_config.DeviceIO.OutChannels[tmp_idx3].CanBridge == 1))
                                 {
-                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpFr;
-                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpSl;
+                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpFr;
+                                    device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpSl;
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx3].FilterModel;
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].LpParams, 0);
                                     device_config.ChannelXo[device_config.Preset, tmp_idx3].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx3 + 1].HpParams, 0);
@@ -556,8 +556,8 @@ namespace DspAmp
                                     int tmp_idx4 = device_config.Get_LR_ChannelIndex(tmp_idx3);
                                     if ((tmp_idx4 >= 0 && tmp_idx4 <= 8))
                                     {
-                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpFr;
-                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].LpSl;
+                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpFr;
+                                        device_config.ChannelXo[device_config.Preset, tmp_idx4].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx3].HpSl;
                                         device_config.ChannelXo[device_config.Preset, tmp_idx4].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx3].FilterModel;
                                         device_config.ChannelXo[device_config.Preset, tmp_idx3].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4].LpParams, 0);
                                         device_config.ChannelXo[device_config.Preset, tmp_idx3].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4].HpParams, 0);
@@ -565,8 +565,8 @@ namespace DspAmp
                                         if ((device_config.DeviceIO.OutChannels[tmp_idx4].Bridged) && 
                                             (device_config.DeviceIO.OutChannels[tmp_idx4].CanBridge == 1))
                                         {
-                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx4].LpFr;
-                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx4].LpSl;
+                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpFr = device_config.ChannelXo[device_config.Preset, tmp_idx4].HpFr;
+                                            device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpSl = device_config.ChannelXo[device_config.Preset, tmp_idx4].HpSl;
                                             device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].FilterModel = device_config.ChannelXo[device_config.Preset, tmp_idx4].FilterModel;
                                             device_config.ChannelXo[device_config.Preset, tmp_idx4].LpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].LpParams, 0);
                                             device_config.ChannelXo[device_config.Preset, tmp_idx4].HpParams.CopyTo(device_config.ChannelXo[device_config.Preset, tmp_idx4 + 1].HpParams, 0);

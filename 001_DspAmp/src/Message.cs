@@ -1343,8 +1343,7 @@ namespace DspAmp
         /// Returns six levels in dB. Each one is 20*log10 of a fixed-point value converted by
         /// Utils.UInt2Float_32. With no device, every value is negative infinity, the dB value of
         /// zero amplitude. The result of ReadRequest is ignored, so after a failed read the values
-        /// come from whatever RD_PACKET still holds. The reply is read from index 0, unlike the
-        /// other replies here, which skip byte 0.
+        /// come from whatever RD_PACKET still holds.
         /// </summary>
         public static void GetInputClip(out float[] rms_values)
         {
@@ -1363,10 +1362,10 @@ namespace DspAmp
                     rms_values = new float[6];
                     for (int i = 0; i < 6; i++)
                     {
-                        data.b0 = usbdev.RD_PACKET[i * 4 + 0];
-                        data.b1 = usbdev.RD_PACKET[i * 4 + 1];
-                        data.b2 = usbdev.RD_PACKET[i * 4 + 2];
-                        data.b3 = usbdev.RD_PACKET[i * 4 + 3];
+                        data.b0 = usbdev.RD_PACKET[i * 4 + 1];
+                        data.b1 = usbdev.RD_PACKET[i * 4 + 2];
+                        data.b2 = usbdev.RD_PACKET[i * 4 + 3];
+                        data.b3 = usbdev.RD_PACKET[i * 4 + 4];
                         // A converted value of 0 gives negative infinity, and a negative one gives
                         // NaN, and both are passed on unchanged.
                         rms_values[i] = 20.0F * (float)Math.Log10(Utils.UInt2Float_32(1, 31, data.uval));

@@ -42,10 +42,9 @@ namespace DspAmp
             System.DateTime now = System.DateTime.Now;
             // Builds a name like "240315093012.dgn" (yy MM dd HH mm ss) for 15 Mar 2024 09:30:12,
             // relative to the current working directory. Two saves within the same second
-            // overwrite each other. The text is written as shown, without the encryption that
-            // GetDiagnostics applies.
+            // overwrite each other. The text is encrypted like the files GetDiagnostics writes.
             string file = ".\\" + now.ToString("yy") + now.ToString("MM") + now.ToString("dd") + now.ToString("HH") + now.ToString("mm") + now.ToString("ss") + ".dgn";
-            System.IO.File.WriteAllText(file, txtReport.Text);
+            System.IO.File.WriteAllText(file, Cryptography.Crypto.Encrypt(txtReport.Text));
         }
 
         private void btnLoad_Click(object sender, RoutedEventArgs e)
@@ -61,8 +60,7 @@ namespace DspAmp
                 string filename = openFileDialog1.FileName;
                 string file = System.IO.File.ReadAllText(filename);
                 // Loaded files are passed through Crypto.Decrypt, so this matches files written by
-                // GetDiagnostics, which encrypts them. Files saved with the Save button hold plain
-                // text.
+                // GetDiagnostics and by the Save button, which encrypt them.
                 string clearFile = Cryptography.Crypto.Decrypt(file);
                 txtReport.Text = clearFile;
             }

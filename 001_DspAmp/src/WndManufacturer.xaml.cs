@@ -223,7 +223,7 @@ namespace DspAmp {
 
     private void btnCancel_Click(object sender, RoutedEventArgs e) {
 
-      DialogResult = true;
+      DialogResult = false;
       this.Close();
 
     }

@@ -1392,8 +1392,8 @@ namespace DspAmp
                                 devcon.ChannelXo[(int)cPreset, i].FilterType = (sbyte)usbdev.RD_PACKET[cCnt++];
                                 devcon.ChannelXo[(int)cPreset, i].FilterModel = (sbyte)usbdev.RD_PACKET[cCnt++];
                                 devcon.ChannelXo[(int)cPreset, i].LpFr = (sbyte)usbdev.RD_PACKET[cCnt++];
-                                devcon.ChannelXo[(int)cPreset, i].HpFr = (sbyte)usbdev.RD_PACKET[cCnt++];
                                 devcon.ChannelXo[(int)cPreset, i].LpSl = (sbyte)usbdev.RD_PACKET[cCnt++];
+                                devcon.ChannelXo[(int)cPreset, i].HpFr = (sbyte)usbdev.RD_PACKET[cCnt++];
                                 devcon.ChannelXo[(int)cPreset, i].HpSl = (sbyte)usbdev.RD_PACKET[cCnt++];
                                 devcon.ChannelXo[(int)cPreset, i].InvertPhase = Convert.ToBoolean(usbdev.RD_PACKET[cCnt++]);
                                 devcon.ChannelXo[(int)cPreset, i].XOLinkLR = (sbyte)usbdev.RD_PACKET[cCnt++];
@@ -1611,10 +1611,10 @@ namespace DspAmp
                         devcon.ChannelBb.Pinpoints[1].Position.Y = (double)uval.fval;
                         devcon.ChannelBb.Pinpoints[1].Bandwidth = usbdev.RD_PACKET[ulCnt++];
                         devcon.ChannelBb.Pinpoints[1].PinpointType = (sbyte)usbdev.RD_PACKET[ulCnt++];
-                        for (j = ulCnt; j < usbdev.PACKET_SIZE; j++)
-                            usbdev.WR_PACKET[j] = 0xFF;
-
-                        usbdev.WriteRequest(true);
+                        lock (threadlock)
+                        {
+                            p_win.progress = p_win.progress + 1;
+                        }
                         System.Threading.Thread.Sleep(50);
 
                         //-- 获取控制模式

@@ -30,6 +30,8 @@ namespace CarConfigCtrl
         public CarConfig()
         {
             InitializeComponent();
+            foreach (Grid g in new Grid[] { GridFrontLeft, GridFrontRight, GridRearLeft, GridRearRight, GridCenter, GridSubwoofer })
+                foreach (UserControl u in g.Children) u.MouseLeftButtonDown += ChannelLeftButtonDown;
 
             // Physical index i is fixed here and never changes. Logical indices are assigned
             // later, per device, in SetDeviceConfig.

@@ -489,6 +489,8 @@ namespace DraggingEqualizerCtrl
                 1.7993406f,                 
                 1.90309f,                   
                 2.0f,                       
+                2.09691f,
+                2.20412f,
                 2.30103f,                   
                 2.39794f,                   
                 2.4983106f,                
@@ -497,6 +499,8 @@ namespace DraggingEqualizerCtrl
                 2.7993405f,                
                 2.90309f,                  
                 3.0f,                       
+                3.09691f,
+                3.20412f,
                 3.30103f,                  
                 3.39794f,                  
                 3.4983106f,                
@@ -510,7 +514,7 @@ namespace DraggingEqualizerCtrl
                 4.30103f                   
             };
 
-            Pinpoint[] pinpoints = new Pinpoint[Npoints];
+            Pinpoint[] pinpoints = new Pinpoint[10];
 
             // The first group becomes the left boundary (type 1). LoadEqualizer moves it to XMin
             // whatever X is given here.
@@ -520,13 +524,13 @@ namespace DraggingEqualizerCtrl
                 17,
                 1);
 
-            // The second group becomes the right boundary (type 2) and is moved to XMax by
-            // LoadEqualizer. All later groups are normal pinpoints.
+            // Groups 1 to 8 are normal pinpoints (type 0). The last group (bands 28-30) becomes the
+            // right boundary (type 2), and LoadEqualizer moves it to XMax.
             pinpoints[1] = new Pinpoint(
                 freqs[5],
                 (gains[4] + gains[5] + gains[6]) * 0.1f / 3,
                 17,
-                2);
+                0);
 
             pinpoints[2] = new Pinpoint(
                 freqs[8],
@@ -570,11 +574,12 @@ namespace DraggingEqualizerCtrl
                 17,
                 0);
 
+            // The right boundary (type 2).
             pinpoints[9] = new Pinpoint(
                 freqs[29],
                 (gains[28] + gains[29] + gains[30]) * 0.1f / 3,
                 17,
-                0);
+                2);
 
             return LoadEqualizer(pinpoints);
         }
@@ -1479,7 +1484,7 @@ namespace DraggingEqualizerCtrl
                 if (3.0 < RMS_ERROR) RMS_ERROR = 3.0;
                 double r = 255*RMS_ERROR/(3.0-0.0);
                 double g = 255*(3.0 - RMS_ERROR)/(3.0-0.0);
-                Color c_fr = Color.FromRgb(Convert.ToByte(r), 0x00, Convert.ToByte(g));
+                Color c_fr = Color.FromRgb(Convert.ToByte(r), Convert.ToByte(g), 0x00);
                 
                 Geometry fr_geometry = null;
                 CreateFrDrawing(ref fr_geometry, false);

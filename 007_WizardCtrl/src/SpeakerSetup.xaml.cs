@@ -1419,12 +1419,10 @@ namespace WizardCtrl
             FR_Wf.IsSelected = FR_Wf_checked;
             FL_Wf_checked = FR_Wf_checked;
             FL_Wf.IsSelected = FL_Wf_checked;
-            // These lines clear the Wf_Tw and Md_Tw bridge boxes rather than the two that contain
-            // the woofer, which differs from FL_Wf's handler.
             Chk_FL_CX_Wf_Tw.IsChecked = false;
-            Chk_FL_CX_Md_Tw.IsChecked = false;
+            Chk_FL_CX_Wf_Md.IsChecked = false;
             Chk_FR_CX_Wf_Tw.IsChecked = false;
-            Chk_FR_CX_Md_Tw.IsChecked = false;
+            Chk_FR_CX_Wf_Md.IsChecked = false;
             if (FR_Wf_checked == false)
             {
                 Chk_FR_Wf.IsChecked = false;
