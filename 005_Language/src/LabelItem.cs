@@ -14,6 +14,11 @@ namespace Language
         public String FontFamily;
         public double Size;
 
+        // For XmlSerializer (LanguageHandler).
+        public LabelItem()
+        {
+        }
+
         public LabelItem(String group, String key, String label, String fontFamily, double size)
         {
             Group = group;

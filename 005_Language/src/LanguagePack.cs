@@ -14,6 +14,11 @@ namespace Language
         public String Version;
         public List<LabelItem> Items = new List<LabelItem>();
 
+        // For XmlSerializer (LanguageHandler).
+        public LanguagePack()
+        {
+        }
+
         public LanguagePack(String code, String name, String version)
         {
             Code = code;
