@@ -20,7 +20,7 @@ namespace DspAmp
             InitializeComponent();
 
             // ラベル文字設定
-            DspAmp.Language.LanguageManager.SetElementStyle(this.btnClose, langpack.GetItem("99", "9901")); //ボタン「閉じる」の文字を設定
+            global::Language.LanguageManager.SetElementStyle(this.btnClose, langpack.GetItem("99", "9901")); //ボタン「閉じる」の文字を設定
 
             //バージョン
             System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();

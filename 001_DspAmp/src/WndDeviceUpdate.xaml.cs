@@ -65,7 +65,7 @@ namespace DspAmp
             {
                 // UserState must be a LabelItem; the one-argument SetProgress leaves the
                 // description unchanged.
-                DspAmp.Language.LanguageManager.SetElementStyle(this.txtDescription, (Language.LabelItem)e.UserState);
+                global::Language.LanguageManager.SetElementStyle(this.txtDescription, (Language.LabelItem)e.UserState);
             }
         }
 

@@ -201,39 +201,39 @@ namespace DspAmp
 			muted_head_unit_signal_enable[3] = langpack.GetItem("07", "07030204");
 
 			// Set Language for Base Element
-			DspAmp.Language.LanguageManager.SetElementStyle(this, langpack.GetItem("07", "07"));
+			global::Language.LanguageManager.SetElementStyle(this, langpack.GetItem("07", "07"));
 
-			DspAmp.Language.LanguageManager.SetElementStyle(BtnOk, langpack.GetItem("99", "9904"));
-			DspAmp.Language.LanguageManager.SetElementStyle(BtnCancel, langpack.GetItem("99", "9905"));
+			global::Language.LanguageManager.SetElementStyle(BtnOk, langpack.GetItem("99", "9904"));
+			global::Language.LanguageManager.SetElementStyle(BtnCancel, langpack.GetItem("99", "9905"));
 
 			// Set Language for Each Element
-			DspAmp.Language.LanguageManager.SetElementStyle(TabSignals, langpack.GetItem("07", "0701"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblTurningOnBySpeaker, langpack.GetItem("07", "070101"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblTurningOnBySignal, langpack.GetItem("07", "070102"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblOpticalSelectFunction, langpack.GetItem("07", "070103"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblInputSelector, langpack.GetItem("07", "070104"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblTurningOnByInput, langpack.GetItem("07", "070105"));
+			global::Language.LanguageManager.SetElementStyle(TabSignals, langpack.GetItem("07", "0701"));
+			global::Language.LanguageManager.SetElementStyle(lblTurningOnBySpeaker, langpack.GetItem("07", "070101"));
+			global::Language.LanguageManager.SetElementStyle(lblTurningOnBySignal, langpack.GetItem("07", "070102"));
+			global::Language.LanguageManager.SetElementStyle(lblOpticalSelectFunction, langpack.GetItem("07", "070103"));
+			global::Language.LanguageManager.SetElementStyle(lblInputSelector, langpack.GetItem("07", "070104"));
+			global::Language.LanguageManager.SetElementStyle(lblTurningOnByInput, langpack.GetItem("07", "070105"));
 
-			DspAmp.Language.LanguageManager.SetElementStyle(TabTimes, langpack.GetItem("07", "0702"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblRemoteOutDelay, langpack.GetItem("07", "070201"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMuteReleaseDelay, langpack.GetItem("07", "070202"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblWakeDelay, langpack.GetItem("07", "070203"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblSleepTimeout, langpack.GetItem("07", "070204"));
+			global::Language.LanguageManager.SetElementStyle(TabTimes, langpack.GetItem("07", "0702"));
+			global::Language.LanguageManager.SetElementStyle(lblRemoteOutDelay, langpack.GetItem("07", "070201"));
+			global::Language.LanguageManager.SetElementStyle(lblMuteReleaseDelay, langpack.GetItem("07", "070202"));
+			global::Language.LanguageManager.SetElementStyle(lblWakeDelay, langpack.GetItem("07", "070203"));
+			global::Language.LanguageManager.SetElementStyle(lblSleepTimeout, langpack.GetItem("07", "070204"));
 
-			DspAmp.Language.LanguageManager.SetElementStyle(TabMaster, langpack.GetItem("07", "0703"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMasterEnableLevel, langpack.GetItem("07", "070301"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMasterEnableVolumeEnable, langpack.GetItem("07", "070304"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMutedHeadUnit, langpack.GetItem("07", "070302"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblReturnDelay, langpack.GetItem("07", "070303"));
+			global::Language.LanguageManager.SetElementStyle(TabMaster, langpack.GetItem("07", "0703"));
+			global::Language.LanguageManager.SetElementStyle(lblMasterEnableLevel, langpack.GetItem("07", "070301"));
+			global::Language.LanguageManager.SetElementStyle(lblMasterEnableVolumeEnable, langpack.GetItem("07", "070304"));
+			global::Language.LanguageManager.SetElementStyle(lblMutedHeadUnit, langpack.GetItem("07", "070302"));
+			global::Language.LanguageManager.SetElementStyle(lblReturnDelay, langpack.GetItem("07", "070303"));
 
-			DspAmp.Language.LanguageManager.SetElementStyle(TabPowerAbsorption, langpack.GetItem("07", "0704"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblAbsorptionLimiterEnable, langpack.GetItem("07", "070401"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMaximumCurrentDraw, langpack.GetItem("07", "070402"));
+			global::Language.LanguageManager.SetElementStyle(TabPowerAbsorption, langpack.GetItem("07", "0704"));
+			global::Language.LanguageManager.SetElementStyle(lblAbsorptionLimiterEnable, langpack.GetItem("07", "070401"));
+			global::Language.LanguageManager.SetElementStyle(lblMaximumCurrentDraw, langpack.GetItem("07", "070402"));
 			
-			DspAmp.Language.LanguageManager.SetElementStyle(TabPreferentialPreset, langpack.GetItem("07", "0705"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblMasterInputPreferentialPreset, langpack.GetItem("07", "070501"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblOpticalInputPreferentialPreset, langpack.GetItem("07", "070502"));
-			DspAmp.Language.LanguageManager.SetElementStyle(lblAuxInputPreferentialPreset, langpack.GetItem("07", "070503"));
+			global::Language.LanguageManager.SetElementStyle(TabPreferentialPreset, langpack.GetItem("07", "0705"));
+			global::Language.LanguageManager.SetElementStyle(lblMasterInputPreferentialPreset, langpack.GetItem("07", "070501"));
+			global::Language.LanguageManager.SetElementStyle(lblOpticalInputPreferentialPreset, langpack.GetItem("07", "070502"));
+			global::Language.LanguageManager.SetElementStyle(lblAuxInputPreferentialPreset, langpack.GetItem("07", "070503"));
 
 			SpkInEnable.Items.Clear();
 			OptInEnable.Items.Clear();
