@@ -113,11 +113,11 @@ namespace DspAmp
 		};
 
 		/// <summary>
-		/// The "None" entry uses -1. When saved through a byte cast it becomes 255, the same as the
-		/// 0xFF written when the aux input is absent.
+		/// The "None" entry uses 0xFF, the same value written when the aux input is absent, so a
+		/// stored 0xFF selects it again.
 		/// </summary>
 		private static MyComboboxItem[] preferential_preset = {
-			new MyComboboxItem(-1, -1, "None"),
+			new MyComboboxItem(-1, 0xFF, "None"),
 			new MyComboboxItem(0, 0, "Memory A"),
 			new MyComboboxItem(1, 1, "Memory B"),
 		};
