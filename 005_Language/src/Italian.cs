@@ -3,7 +3,9 @@ using static Language.Polish;
 
 namespace Language
 {
-    /// <summary>The built-in Italian pack: the groups, keys and fonts of English.cs, labels in Italian.</summary>
+    /// <summary>
+    /// The built-in Italian pack: the same groups, keys and fonts as English.cs.
+    /// </summary>
     public static class Italian
     {
         private const String DEFAULT_FONTFAMILY = "Segoe UI";

@@ -3,7 +3,9 @@ using static Language.Polish;
 
 namespace Language
 {
-    /// <summary>The built-in Portuguese packs, Brazil and Portugal: the groups, keys and fonts of English.cs, labels in Portuguese.</summary>
+    /// <summary>
+    /// The built-in Portuguese packs (Brazil and Portugal): the same groups, keys and fonts as English.cs.
+    /// </summary>
     public static class Portuguese
     {
         private const String DEFAULT_FONTFAMILY = "Segoe UI";
