@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Threading;
-using ErrorActionController;
+using WaitCursorCtrl;
 
 namespace DspAmp
 {

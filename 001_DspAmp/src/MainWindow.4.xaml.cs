@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Shapes;
 using USBCommLib;
-using EventLogger;
 using DeviceConfigurationCtrl;
 using Language;
 using System.Xml;
