@@ -21,10 +21,10 @@ namespace DeviceConfigurationCtrl
         public byte ChannelType;
         public int ChannelIndex;
 
-        public InChannelConfig()
+        public InChannelConfig(int index)
         {
             ChannelType = InChannelIDs.DisabledChId;
-            ChannelIndex = -1;
+            ChannelIndex = index;
         }
     }
 
@@ -76,7 +76,7 @@ namespace DeviceConfigurationCtrl
         {
             InChannels = new InChannelConfig[NUM_INPUTS];
             for (int i = 0; i < NUM_INPUTS; i++)
-                InChannels[i] = new InChannelConfig();
+                InChannels[i] = new InChannelConfig(i);
             OutChannels = new OutChannelConfig[NUM_OUTPUTS];
             for (int i = 0; i < NUM_OUTPUTS; i++)
                 OutChannels[i] = new OutChannelConfig();

@@ -169,6 +169,8 @@ namespace DeviceConfigurationCtrl
     {
         public const int NUM_POINTS = 61;
         public const int NUM_FILTERS = 8;
+        // The sample rate the curves are fitted at.
+        private const double SAMPLE_RATE = 48000.0;
 
         /// <summary>log10 of the grid frequencies: 20 Hz to 20 kHz, 20 points per decade.</summary>
         public static double[] Fc_log;
@@ -200,24 +202,22 @@ namespace DeviceConfigurationCtrl
         }
 
         /// <summary>
-        /// Clears the curve: every filter back to type 0 with zero words, and both responses flat.
+        /// Clears the curve's filters: every one back to type 0 with zero words (0 dB, flat).
         /// </summary>
         public void ResetFilters()
         {
             for (int i = 0; i < NUM_FILTERS; i++)
                 Filters[i] = new BiquadParams();
-            Array.Clear(Analysis, 0, NUM_POINTS);
-            Array.Clear(Synthesis, 0, NUM_POINTS);
         }
 
         /// <summary>
-        /// The FC and GAIN of filter i read back from their 1.31 fixed-point words, in the units
-        /// the filter synthesis gave them.
+        /// Centre frequency in Hz and gain in dB of filter i, read back from its 1.31 words:
+        /// FC is f0 / (Fs / 2) for the 48 kHz fit and GAIN is dB / 20.
         /// </summary>
         public void GetSynthParams(int i, out double fc, out double gain)
         {
-            fc = (int)Filters[i].P1 / 2147483648.0;
-            gain = (int)Filters[i].P2 / 2147483648.0;
+            fc = (int)Filters[i].P1 / 2147483648.0 * (SAMPLE_RATE / 2);
+            gain = (int)Filters[i].P2 / 2147483648.0 * 20.0;
         }
     }
 }
