@@ -661,7 +661,7 @@ namespace DspAmp
                 // The selection array is indexed by list position, not by physical channel.
                 for (int i = 0; i < ChannelsListItem.ChannelSelection.Length; i++)
                 {
-                    if (ChannelsListItem.ChannelSelection[i] == ChannelsListItem.ClistItem_Visibility.ClistItem_VisSelected)
+                    if (ChannelsListItem.ChannelSelection[i] == ChannelsListCtrl.ChannelsList.ClistItem_Visibility.ClistItem_VisSelected)
                     {
                         // The list position is turned into a physical index before reading
                         // ChannelXo and ChannelEq. Without this, the curve would be drawn from the
