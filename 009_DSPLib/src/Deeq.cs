@@ -17,18 +17,10 @@ namespace BBDSPLib
     }
 
     /// <summary>
-    /// A de-equalizer section: an EQ biquad whose design also reads back in device units.
+    /// A de-equalizer section: an EQ biquad that reads back in device units (GetFilterParameters).
     /// </summary>
     public abstract class DeeqFilter : EqFilter
     {
-        /// <summary>
-        /// [0] FC = f0/(Fs/2), [1] GAIN = G/20 (log10 of the linear gain), [2] BW = bandwidth
-        /// relative to f0, as designed; a filter never designed gives 0, 0, 0 (flat).
-        /// </summary>
-        public float[] GetFilterParameters()
-        {
-            return new float[] { (float)(w0 / System.Math.PI), (float)(G / 20), (float)BW };
-        }
     }
 
     /// <summary>

@@ -38,6 +38,16 @@ namespace DSPLib
         }
 
         /// <summary>
+        /// [0] FC = f0/(Fs/2), [1] GAIN = G/20 (log10 of the linear gain), [2] BW = bandwidth
+        /// relative to f0, as designed; a filter never designed gives 0, 0, 0 (flat). The
+        /// de-equalizer and the channel equalizer both read their device words from these.
+        /// </summary>
+        public float[] GetFilterParameters()
+        {
+            return new float[] { (float)(w0 / Math.PI), (float)(G / 20), (float)BW };
+        }
+
+        /// <summary>
         /// Response in dB at the frequencies 10^x[k] Hz.
         /// </summary>
         public double[] EvaluateTransferFunction(double[] x)
