@@ -16,7 +16,6 @@ namespace DspAmp
     /// </summary>
     static class Message
     {
-        public const int MSG_LR_LINK_XO = 1;
         /// <summary>
         /// Shared device handle. WR_PACKET and RD_PACKET are one buffer pair reused by every call,
         /// so two messages built at the same time would overwrite each other's bytes.
