@@ -27,6 +27,11 @@ namespace DspAmp
         /// half built.
         /// </summary>
         public static MainWindow wnd_main;
+        /// <summary>
+        /// CrossoverEventArgs.MessageType of an L-R link change from the filter settings panel
+        /// (FilterSettingsCtrl.CrossoverEventArgs.MSG_LR_LINK_XO).
+        /// </summary>
+        public const int MSG_LR_LINK_XO = 1;
 
         /// <summary>
         /// Sends command 0x79 with a channel byte and a value byte. Only the codes the firmware
