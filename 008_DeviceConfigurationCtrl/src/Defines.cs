@@ -163,8 +163,8 @@ namespace Defines
     }
 
     /// <summary>
-    /// External amplifier choice; the value is the mode kept in bits 6-7 of
-    /// DeviceConfiguration.ExternalAmplifiers (0 none, 1 AP1D, 2 AP4D, 3 AP4D and AP1D).
+    /// External amplifier choice, the mode DeviceConfiguration.SetDeviceOutput takes (0 none,
+    /// 1 AP1D, 2 AP4D, 3 AP4D and AP1D).
     /// AP49bit and AP59bit are the "internal only" entries of the two smaller models.
     /// </summary>
     public enum EXTERNAL_AMPLIFIERS : byte

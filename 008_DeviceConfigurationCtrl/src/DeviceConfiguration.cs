@@ -310,8 +310,7 @@ namespace DeviceConfigurationCtrl
         /// Fills the output table for a model (1, 2 or 3) and an external amplifier mode (0 none,
         /// 1 AP1D, 2 AP4D, 3 AP4D and AP1D): which outputs exist, the row each is drawn on,
         /// bridgeable pairs, preout and sub-only outputs and the external amplifier of each.
-        /// Roles, drivers and links are cleared. The mode is also kept in bits 6-7 of
-        /// ExternalAmplifiers.
+        /// Roles, drivers and links are cleared.
         /// </summary>
         public void SetDeviceOutput(int model, int ext)
         {
@@ -356,8 +355,6 @@ namespace DeviceConfigurationCtrl
                     }
                     break;
             }
-
-            ExternalAmplifiers = (byte)((ExternalAmplifiers & 0x3F) | ((ext & 0x03) << 6));
         }
 
         private static void SetOutput(OutChannelConfig oc, int row, int canBridge, bool preout, bool subOnly, int external)
