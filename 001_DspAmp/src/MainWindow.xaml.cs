@@ -869,9 +869,9 @@ namespace DspAmp
             ReadDeviceVersions(status);
             DisplayItem.ShowDevice(langpack, status, device_config.DeviceModel, device_fw, device_drc, device_sn, device_bl);
 
-            // A unit back from its bootloader is not asked again, and nothing is asked while a
-            // device job (read, write, firmware update) holds the ping.
-            if (status == 1 && (previous_status == 0 || (changed && previous_status == 1)) && ping_stop_count == 0)
+            // Only a unit that was not there is asked about: not one back from its bootloader,
+            // and nothing while a device job (read, write, firmware update) holds the ping.
+            if (status == 1 && previous_status == 0 && ping_stop_count == 0)
             {
                 status_timer.Stop();
                 WndDeviceSelect wnd = new WndDeviceSelect(this, langpack);
