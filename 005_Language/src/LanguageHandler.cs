@@ -29,12 +29,7 @@ namespace Language
         /// </summary>
         public static void CreateXMLFromLanguagePack(LanguagePack pack)
         {
-            CreateXMLFromLanguagePack(pack, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), pack.Name + ".xml"));
-        }
-
-        public static void CreateXMLFromLanguagePack(LanguagePack pack, String path)
-        {
-            SerializeItem(path, pack);
+            SerializeItem(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), pack.Name + ".xml"), pack);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace DspAmp.Tests
             try
             {
                 LanguagePack pack = English.CreateEnglishLanguagePack();
-                LanguageHandler.CreateXMLFromLanguagePack(pack, path);
+                LanguageHandler.SerializeItem(path, pack);
                 LanguagePack back = LanguageHandler.CreateLanguagePackFromXML(path);
 
                 Assert.Equal(pack.Items.Count, back.Items.Count);
