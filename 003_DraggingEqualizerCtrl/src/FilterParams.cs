@@ -19,19 +19,18 @@ namespace DraggingEqualizerCtrl
     }
 
     /// <summary>
-    /// A spline knot: X is log10 of the frequency, Y the gain in dB. Index is kept as given.
+    /// A spline knot: X is log10 of the frequency, Y the gain in dB. The spline reads no index,
+    /// so the third argument is not kept.
     /// </summary>
     public struct ControlPoint
     {
         public double X;
         public double Y;
-        public int Index;
 
         public ControlPoint(double x, double y, int index)
         {
             X = x;
             Y = y;
-            Index = index;
         }
     }
 }
