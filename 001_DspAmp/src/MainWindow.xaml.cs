@@ -19,7 +19,7 @@ namespace DspAmp
     public partial class MainWindow : System.Windows.Window
     {
         /// <summary>
-        /// Base of the config.xml folder: APPLICATION_DATA + "\\Qualenia\\AP bit\\config.xml".
+        /// The user's application data folder, under which config.xml is kept.
         /// </summary>
         public static readonly string APPLICATION_DATA = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
         /// <summary>
@@ -948,8 +948,8 @@ namespace DspAmp
                 return;
             }
             status_timer.Stop();
-            Message.MsgDrcPcBye();
             StopPing();
+            Message.MsgDrcPcBye();
             ping_timer.Dispose();
         }
 
