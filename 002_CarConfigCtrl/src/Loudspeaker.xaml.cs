@@ -6,8 +6,8 @@ using System.Windows.Media;
 namespace CarConfigCtrl
 {
     /// <summary>
-    /// Drawing part for one driver (tweeter, midrange or woofer). Same contract as C_cx: the stroke is coloured warning red over selected blue
-    /// over white.
+    /// Drawing part for one driver (tweeter, midrange or woofer). Same contract as C_cx: the stroke
+    /// is coloured warning red over selected blue over white.
     /// </summary>
     public partial class Loudspeaker : UserControl
     {

@@ -6,8 +6,8 @@ using System.Windows.Media;
 namespace CarConfigCtrl
 {
     /// <summary>
-    /// Crossover link bracket on the right of the drivers of one channel. Same contract as C_cx: the stroke is coloured warning red over selected blue
-    /// over white.
+    /// Crossover link bracket on the right of the drivers of one channel. Same contract as C_cx:
+    /// the stroke is coloured warning red over selected blue over white.
     /// </summary>
     public partial class R_cx : UserControl
     {
