@@ -857,6 +857,10 @@ namespace DspAmp
         /// </summary>
         private void status_timer_Tick(object sender, EventArgs e)
         {
+            // A device job (read, write, firmware update) holds the ping and owns the USB link:
+            // the unit is looked at again once it has finished.
+            if (ping_stop_count > 0)
+                return;
             bool changed = DeviceStatusChanged;
             DeviceStatusChanged = false;
             int status = USBStatusChecker();
@@ -869,9 +873,8 @@ namespace DspAmp
             ReadDeviceVersions(status);
             DisplayItem.ShowDevice(langpack, status, device_config.DeviceModel, device_fw, device_drc, device_sn, device_bl);
 
-            // Only a unit that was not there is asked about: not one back from its bootloader,
-            // and nothing while a device job (read, write, firmware update) holds the ping.
-            if (status == 1 && previous_status == 0 && ping_stop_count == 0)
+            // Only a unit that was not there is asked about, not one back from its bootloader.
+            if (status == 1 && previous_status == 0)
             {
                 status_timer.Stop();
                 WndDeviceSelect wnd = new WndDeviceSelect(this, langpack);
