@@ -8,14 +8,6 @@ namespace WizardCtrl
     public object Value { get; set; }
     public int Index { get; set; }
 
-    public MyComboboxItem()
-    {
-      // An Index of -1 marks an entry that has no position.
-      this.Index = -1;
-      this.Value = null;
-      this.Text = String.Empty;
-    }
-
     public MyComboboxItem(int ind, object val, string txt)
     {
       this.Index = ind;

@@ -18,10 +18,5 @@ namespace WizardCtrl
             this.LogicalIndex = logicalIndex;
             this.Label = label;
         }
-
-        public override String ToString()
-        {
-            return this.Label;
-        }
     }
 }

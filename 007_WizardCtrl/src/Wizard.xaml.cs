@@ -88,7 +88,6 @@ namespace WizardCtrl
         }
 
         private byte device_model = (byte)Defines.DEVICEMODELS.INVALID;
-        private int mode;
         private LanguagePack lp;
         private UIElement[] pages;
         private String[] page_keys;
@@ -191,7 +190,6 @@ namespace WizardCtrl
             StopStep();
             this.devconf = DeviceConfiguration.CreateCopyFrom(config);
             this.lp = pack;
-            this.mode = mode;
 
             if (mode == 1)
             {

@@ -4,8 +4,8 @@ namespace FilterSettingsCtrl
 {
     /// <summary>
     /// The default crossover of an output role, and the crossover words the device receives.
-    /// This file uses no WPF type, so the model, the main window and the tests can call it
-    /// without loading the panel.
+    /// This file uses no WPF type, so the main window and the tests can call it without loading
+    /// the panel.
     ///
     /// Codes: FilterType 0 off, 1 low-pass, 2 high-pass, 3 band-pass; FilterModel 0
     /// Linkwitz-Riley, 1 Butterworth (as DrawingBoard draws them). LpFc/HpFc are indexes into
