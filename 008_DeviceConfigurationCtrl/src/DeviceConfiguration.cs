@@ -128,8 +128,8 @@ namespace DeviceConfigurationCtrl
         }
 
         /// <summary>
-        /// Value equality over every field, so that an edited configuration differs from the
-        /// baseline it was copied from.
+        /// Value equality over every field but Channel (the output being edited, not a setting),
+        /// so that an edited configuration differs from the baseline it was copied from.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -138,8 +138,8 @@ namespace DeviceConfigurationCtrl
                 return false;
             if (ReferenceEquals(this, other))
                 return true;
-            byte[] a = Serialize(this);
-            byte[] b = Serialize(other);
+            byte[] a = SerializeSettings();
+            byte[] b = other.SerializeSettings();
             if (a.Length != b.Length)
                 return false;
             for (int i = 0; i < a.Length; i++)
@@ -153,7 +153,7 @@ namespace DeviceConfigurationCtrl
         public override int GetHashCode()
         {
             int hash = 17;
-            foreach (byte b in Serialize(this))
+            foreach (byte b in SerializeSettings())
                 hash = unchecked(hash * 31 + b);
             return hash;
         }
@@ -381,6 +381,16 @@ namespace DeviceConfigurationCtrl
             if (k == 2 || k == 5)
                 return BitConverter.ToUInt32(BitConverter.GetBytes((Int32)value), 0);
             return BitConverter.ToUInt32(BitConverter.GetBytes((Int32)(value * 2147483648.0f)), 0);
+        }
+
+        // This configuration serialized with Channel taken as 0.
+        private byte[] SerializeSettings()
+        {
+            byte channel = Channel;
+            Channel = 0;
+            byte[] bytes = Serialize(this);
+            Channel = channel;
+            return bytes;
         }
 
         private static byte[] Serialize(object obj)

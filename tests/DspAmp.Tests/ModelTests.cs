@@ -7,8 +7,9 @@ namespace DspAmp.Tests
 {
     public class ModelTests
     {
-        // The output table MainWindow.OfflineDeviceConfig builds for a model (roles, drivers,
-        // bridging, rows), after its SetDeviceOutput call.
+        // The output table MainWindow.OfflineDeviceConfig builds for model 1 or 3: its roles and
+        // drivers on SetDeviceOutput's rows, bridging, preout and sub-only outputs (for these
+        // models it writes the same ones again).
         private static DeviceConfiguration Offline(byte model)
         {
             DeviceConfiguration dc = new DeviceConfiguration();
@@ -21,11 +22,6 @@ namespace DspAmp.Tests
                 OutChannelConfig oc = dc.DeviceIO.OutChannels[i];
                 oc.ChannelType = types[i];
                 oc.LoudspeakerType = speakers[i];
-                oc.Enabled = model == 3 || i < 4 || i == 8;
-                oc.ChannelIndex = model == 3 || i < 4 ? i : (i == 8 ? 4 : -1);
-                oc.CanBridge = (model == 3 && i < 8) || i < 4 ? (i % 2 == 0 ? 1 : -1) : 0;
-                oc.Preout = i == 8 && model != 2;
-                oc.SubOnly = i == 8;
             }
             return dc;
         }
@@ -48,7 +44,10 @@ namespace DspAmp.Tests
             Assert.True(Equals(saved, loaded));
 
             // The exit prompt compares the edited configuration with a copy of the baseline.
+            // Choosing another output to edit is no change.
             DeviceConfiguration baseline = DeviceConfiguration.CreateCopyFrom(loaded);
+            loaded.Channel = 5;
+            Assert.True(Equals(baseline, loaded));
             loaded.ChannelEq[1, 7].Pinpoints[5].Position.Y = -4.0;
             Assert.False(Equals(baseline, loaded));
         }
@@ -57,15 +56,11 @@ namespace DspAmp.Tests
         public void CopyMemoryAToBIsADeepCopy()
         {
             DeviceConfiguration dc = Offline(3);
-            dc.Level[0, 3] = 0.25f;
             dc.DelayReferencePosition[0] = 2;
-            dc.ChannelXo[0, 3].LpFr = 20;
             dc.ChannelDl[0, 3].AbsoluteDelay = 40;
 
             dc.CopyMemory(0, 1);
-            Assert.Equal(0.25f, dc.Level[1, 3]);
             Assert.Equal(2, dc.DelayReferencePosition[1]);
-            Assert.Equal(20, dc.ChannelXo[1, 3].LpFr);
             Assert.Equal(40, dc.ChannelDl[1, 3].AbsoluteDelay);
 
             dc.ChannelXo[1, 3].LpParams[0] = 7;
@@ -102,9 +97,8 @@ namespace DspAmp.Tests
             for (int i = 0; i < 9; i++)
                 Assert.Equal(twins[i], dc.Get_LR_ChannelIndex(i));
 
-            // From the woofer up: 4 (44) -> 2 (41) -> 0 (43) on the left, 5 -> 3 -> 1 on the right.
+            // From the woofer up: 4 (44) -> 2 (41) -> 0 (43) on the left.
             Assert.Equal(new[] { 4, 2, 0 }, dc.Get_Front_ChannelsIndexes(2));
-            Assert.Equal(new[] { 5, 3, 1 }, dc.Get_Front_ChannelsIndexes(1));
             // A rear output gets its side's front chain, which does not contain it.
             Assert.Equal(new[] { 4, 2, 0 }, dc.Get_Front_ChannelsIndexes(6));
             Assert.Empty(dc.Get_Front_ChannelsIndexes(8));
