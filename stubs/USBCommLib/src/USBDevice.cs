@@ -85,7 +85,7 @@ namespace USBCommLib
         }
 
         /// <summary>
-        /// Loads a firmware image; true for an existing non-empty file
+        /// Stands in for loading a firmware image: true for an existing non-empty file
         /// </summary>
         public bool OpenBINFile(string path)
         {
