@@ -962,7 +962,6 @@ namespace DspAmp
         private void Update_GUI(LanguagePack pack)
         {
             LevelsItem.LoadSettings(device_config);
-            LevelsItem.SetPresetCheck(device_config);
             ChannelsListItem.SetDeviceConfig(device_config);
             ChannelsListItem.LoadSettings(device_config);
             CarConfigItem.SetDeviceConfig(device_config);

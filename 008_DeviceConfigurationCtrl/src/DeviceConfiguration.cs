@@ -47,7 +47,7 @@ namespace DeviceConfigurationCtrl
 
         // Per input: sensitivity step 0..47.
         public byte[] Sensitivity;
-        // Bits 6-7: external amplifier mode 0..3.
+        // Bits 6-7: the subwoofer source, 0 fronts, 1 rear, 2 rear and fronts.
         public byte ExternalAmplifiers;
 
         public float MasterVolume;
