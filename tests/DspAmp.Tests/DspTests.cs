@@ -25,6 +25,7 @@ namespace DspAmp.Tests
             FilterSynthesis.FilterSynthesis.LR_HP_frequency_response(1, 1000, true, f, out hp1);
 
             Assert.Equal(-3.01, Db(bw[1]), 2);
+            Assert.Equal(-6.02, Db(lp[1]), 2);
             for (int k = 0; k < f.Length; ++k)
             {
                 Assert.Equal(0, Db(lp[k] + hp[k]), 6);
