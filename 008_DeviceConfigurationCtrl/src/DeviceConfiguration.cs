@@ -85,7 +85,15 @@ namespace DeviceConfigurationCtrl
         public DeviceConfiguration()
         {
             DeviceIO = new DeviceIO();
+            // A new configuration carries the running program's Major.Minor, as File > Load
+            // stamps it; {0, 0} where there is no entry assembly.
             SoftwareVersion = new int[2];
+            System.Reflection.Assembly entry = System.Reflection.Assembly.GetEntryAssembly();
+            if (entry != null)
+            {
+                SoftwareVersion[0] = entry.GetName().Version.Major;
+                SoftwareVersion[1] = entry.GetName().Version.Minor;
+            }
 
             DelayReferencePosition = new byte[NUM_PRESETS];
             Level = new float[NUM_PRESETS, NUM_OUTPUTS];
@@ -117,6 +125,19 @@ namespace DeviceConfigurationCtrl
                 HardwarePresets[i] = new HardwarePreset();
 
             preferential_presets = new byte[NUM_SOURCES] { 0xFF, 0xFF, 0xFF };
+
+            // Where a value of 0 is not in the list a window shows, the first entry of that list:
+            // Options' mute delay, and the factory window's average times and thresholds.
+            // Options shows curr_current_threshold on another scale (32 x A); its limiter starts
+            // off. The volumes start where a read puts a value out of range.
+            mute_time = 3;
+            curr_average_time = 100;
+            curr_current_threshold = 5;
+            volt_average_time = 100;
+            volt_current_threshold = 5;
+            volt_voltage_threshold = 7;
+            MasterVolume = 0.001f;
+            SubwooferVolume = 1;
         }
 
         /// <summary>

@@ -42,6 +42,9 @@ namespace DspAmp.Tests
             file.Position = 0;
             DeviceConfiguration loaded = (DeviceConfiguration)formatter.Deserialize(file);
             Assert.True(Equals(saved, loaded));
+            // Memories > Load from file takes a file of the running program's Major.Minor.
+            System.Version program = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version ?? new System.Version(0, 0);
+            Assert.Equal(new[] { program.Major, program.Minor }, loaded.SoftwareVersion);
 
             // The exit prompt compares the edited configuration with a copy of the baseline.
             // Choosing another output to edit is no change.
