@@ -1162,7 +1162,7 @@ namespace DspAmp
 
                             // The reply places ChannelIndex at byte 2, one byte earlier than in
                             // the write packet, where byte 2 is the loop position.
-                            devcon.DeviceIO.OutChannels[i].ChannelIndex = Convert.ToInt32(usbdev.RD_PACKET[2]);
+                            devcon.DeviceIO.OutChannels[i].ChannelIndex = (sbyte)usbdev.RD_PACKET[2];
                             devcon.DeviceIO.OutChannels[i].ChannelType = usbdev.RD_PACKET[3];
                             devcon.DeviceIO.OutChannels[i].LoudspeakerType = usbdev.RD_PACKET[4];
                             // Signed fields are read through sbyte, so 0xFF becomes -1 and 0x80

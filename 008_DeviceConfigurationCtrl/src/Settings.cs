@@ -23,6 +23,16 @@ namespace DeviceConfigurationCtrl
         public uint P1;
         public uint P2;
         public uint P3;
+
+        /// <summary>
+        /// A flat section (zero words) at position i of a bank: the low shelf first (type 1), the
+        /// high shelf second (type 2), peaks after (type 0), as the equalizer's fit and a device
+        /// read number them.
+        /// </summary>
+        public static BiquadParams Flat(int i)
+        {
+            return new BiquadParams { Type = i < 2 ? i + 1 : 0 };
+        }
     }
 
     /// <summary>
@@ -110,11 +120,12 @@ namespace DeviceConfigurationCtrl
             EQLinkLR = -1;
             Filters = new BiquadParams[NUM_FILTERS];
             for (int i = 0; i < NUM_FILTERS; i++)
-                Filters[i] = new BiquadParams();
+                Filters[i] = BiquadParams.Flat(i);
             Pinpoints = new Pinpoint[NUM_PINPOINTS];
             // A flat curve: the two boundary pinpoints at 0 dB (20 Hz and 20 kHz), the rest unused.
-            Pinpoints[0] = new Pinpoint(Math.Log10(20.0), 0, DEFAULT_BANDWIDTH, 1);
-            Pinpoints[1] = new Pinpoint(Math.Log10(20000.0), 0, DEFAULT_BANDWIDTH, 2);
+            // Positions are floats, as the device keeps them.
+            Pinpoints[0] = new Pinpoint((float)Math.Log10(20.0), 0, DEFAULT_BANDWIDTH, 1);
+            Pinpoints[1] = new Pinpoint((float)Math.Log10(20000.0), 0, DEFAULT_BANDWIDTH, 2);
             for (int i = 2; i < NUM_PINPOINTS; i++)
                 Pinpoints[i] = new Pinpoint();
         }
@@ -197,17 +208,16 @@ namespace DeviceConfigurationCtrl
             Analysis = new double[NUM_POINTS];
             Synthesis = new double[NUM_POINTS];
             Filters = new BiquadParams[NUM_FILTERS];
-            for (int i = 0; i < NUM_FILTERS; i++)
-                Filters[i] = new BiquadParams();
+            ResetFilters();
         }
 
         /// <summary>
-        /// Clears the curve's filters: every one back to type 0 with zero words (0 dB, flat).
+        /// Clears the curve's filters: every one back to zero words (0 dB, flat).
         /// </summary>
         public void ResetFilters()
         {
             for (int i = 0; i < NUM_FILTERS; i++)
-                Filters[i] = new BiquadParams();
+                Filters[i] = BiquadParams.Flat(i);
         }
 
         /// <summary>
