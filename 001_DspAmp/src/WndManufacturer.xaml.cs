@@ -198,6 +198,7 @@ namespace DspAmp {
       LanguageList.Items.Add(new MyComboboxItem(7, "jp", "Japanese"));
       LanguageList.Items.Add(new MyComboboxItem(8, "kr", "Korean"));
       LanguageList.Items.Add(new MyComboboxItem(9, "pl", "Polish"));
+      LanguageList.SelectedIndex = 0;
     }
 
     /// <summary>

@@ -7,15 +7,17 @@ using System.Windows.Controls;
 namespace Language
 {
     /// <summary>
-    /// Puts labels on the elements and holds the packs: the built-in English default and the packs
-    /// found as .lang files in the program's lang folder.
+    /// Puts labels on the elements and holds the packs: the built-in English default, the other
+    /// built-in packs and the packs found as .lang files in the program's lang folder.
     /// </summary>
     public static class LanguageManager
     {
         public static LanguagePack default_langpack = English.CreateEnglishLanguagePack();
 
         /// <summary>
-        /// The packs in the lang folder, read again on each call. A file that is not a pack is left out.
+        /// The built-in packs other than the default, then the packs in the lang folder, read again on
+        /// each call. A file that is not a pack is left out; a file pack takes the place of the
+        /// built-in pack of its code.
         /// </summary>
         public static List<LanguagePack> langpacklist
         {
@@ -33,6 +35,10 @@ namespace Language
                             list.Add(lp);
                     }
                 }
+                list.InsertRange(0, new List<LanguagePack> { Italian.CreateItalianLanguagePack(), German.CreateGermanLanguagePack(),
+                    Portuguese.CreatePortugueseBraLanguagePack(), Greek.CreateGreekLanguagePack(), Portuguese.CreatePortuguesePorLanguagePack(),
+                    Russian.CreateRussianLanguagePack(), Chinese.CreateChineseLanguagePack(), Japanese.CreateJapaneseLanguagePack(),
+                    Korean.CreateKoreanLanguagePack(), Polish.CreatePolishLanguagePack() }.FindAll(b => !list.Exists(p => p.Code == b.Code)));
                 return list;
             }
         }

@@ -12,13 +12,20 @@ namespace DspAmp.Tests
         {
             // langpacklist reads the lang folder of the program's folder (the test's base directory).
             String dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lang");
+            // With no lang folder, the built-in packs other than the default are listed, each once.
+            Assert.Equal(new[] { "it", "de", "br", "el", "pt", "ru", "zh", "jp", "kr", "pl" }, LanguageManager.langpacklist.ConvertAll(p => p.Code));
+            Assert.Equal("Deutsch", LanguageManager.GetLanguagePack("de").Name);
             Directory.CreateDirectory(dir);
             try
             {
-                LanguageHandler.SerializeItem(Path.Combine(dir, "polski.lang"), Polish.CreatePolishLanguagePack());
+                LanguagePack de = German.CreateGermanLanguagePack();
+                de.Name = "Deutsch (lang)";
+                LanguageHandler.SerializeItem(Path.Combine(dir, "deutsch.lang"), de);
                 File.WriteAllText(Path.Combine(dir, "broken.lang"), "not a pack");
 
-                Assert.Equal("pl", Assert.Single(LanguageManager.langpacklist).Code);
+                // The file pack takes the place of the built-in pack of its code.
+                Assert.Equal(new[] { "it", "br", "el", "pt", "ru", "zh", "jp", "kr", "pl", "de" }, LanguageManager.langpacklist.ConvertAll(p => p.Code));
+                Assert.Equal("Deutsch (lang)", LanguageManager.GetLanguagePack("de").Name);
                 Assert.Equal("Anuluj", LanguageManager.GetLanguagePack("pl").GetItem(Polish.GROUP_BUTTONS, "9905").Label);
                 Assert.Same(LanguageManager.default_langpack, LanguageManager.GetLanguagePack("xx"));
                 Assert.Equal("en", LanguageManager.default_langpack.Code);
