@@ -294,6 +294,7 @@ namespace DspAmp
         {
             DeviceRead();
             MainStatusBar_LoadItem.Text = String.Empty;
+            Update_GUI(langpack);
         }
 
         /// <summary>
