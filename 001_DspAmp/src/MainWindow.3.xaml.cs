@@ -28,13 +28,12 @@ namespace DspAmp
                 device_config.FrontDeeq[i].ResetFilters();
                 Message.MsgFl((byte)i, device_config.FrontDeeq[i]);
             }
-            // Status 255 is both stored locally and sent to the device. The menu is then locked to
-            // "disabled", with enable and reset greyed out.
+            // Status 255 is both stored locally and sent to the device. SetMenuChecks then locks
+            // the menu to "disabled", with enable and reset greyed out, without raising Checked.
             device_config.FlattenerStatus = 255;
             Message.MsgFlStat(255);
-            SettingsDeEqualizerMenu_DisabledItem.IsChecked = true;
-            SettingsDeEqualizerMenu_EnabledItem.IsEnabled = false;
-            SettingsDeEqualizerMenu_ResetItem.IsEnabled = false;
+            SetMenuChecks();
+            MainStatusBar_DeeqStatus.IsChecked = false;
         }
 
         /// <summary>
