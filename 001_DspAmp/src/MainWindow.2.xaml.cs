@@ -41,10 +41,11 @@ namespace DspAmp
             {
                 int error = -1;
                 int[] fdr = new int[ChannelsListItem.ChannelSelection.Length];
-                for (int i = 0; i < ChannelsListItem.ChannelSelection.Length; i++)
+                for (int row = 0; row < ChannelsListItem.ChannelSelection.Length; row++)
                 {
-                    if (ChannelsListItem.ChannelSelection[i] > 0)
+                    if (ChannelsListItem.ChannelSelection[row] > 0)
                     {
+                        int i = device_config.DeviceIO.GetPhysicalIndex(row);
                         fdr[i] = device_config.ChannelDl[device_config.Preset, i].RelativeDelay * 4 + (device_config.ChannelDl[device_config.Preset, i].FineDelaySettings + incr);
 
                         if (fdr[i] < 0 || fdr[i] > 0x02D0)
@@ -57,10 +58,11 @@ namespace DspAmp
 
                 if (error == -1)
                 {
-                    for (int i = 0; i < ChannelsListItem.ChannelSelection.Length; i++)
+                    for (int row = 0; row < ChannelsListItem.ChannelSelection.Length; row++)
                     {
-                        if (ChannelsListItem.ChannelSelection[i] > 0)
+                        if (ChannelsListItem.ChannelSelection[row] > 0)
                         {
+                            int i = device_config.DeviceIO.GetPhysicalIndex(row);
                             device_config.ChannelDl[device_config.Preset, i].FineDelaySettings += (short)incr;
                             if (device_config.DeviceIO.OutChannels[i].Bridged && device_config.DeviceIO.OutChannels[i].CanBridge == 1)
                             {
