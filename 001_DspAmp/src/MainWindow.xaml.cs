@@ -770,7 +770,7 @@ namespace DspAmp
                 // selected channel fills.
                 int nc = 0;
                 // The selection array is indexed by list position, not by physical channel.
-                for (int i = 0; i < ChannelsListItem.ChannelSelection.Length; i++)
+                for (int i = 0; i < ChannelsListItem.ChannelSelection.Length && nc < 3; i++)
                 {
                     if (ChannelsListItem.ChannelSelection[i] == ChannelsListCtrl.ChannelsList.ClistItem_Visibility.ClistItem_VisSelected)
                     {
