@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media;
 
 namespace RoundCheckBoxCtrl
@@ -119,6 +120,17 @@ namespace RoundCheckBoxCtrl
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// A left click sets IsChecked: an option box only sets it, a check box toggles it. A lamp
+        /// made IsHitTestVisible="False" takes no click.
+        /// </summary>
+        protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonDown(e);
+            IsChecked = OptionBox || !IsChecked;
+        }
+
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
