@@ -356,7 +356,7 @@ namespace DspAmp
             {
                 SetBusyStatus(true, langpack.GetItem("08", "1003"));
                 System.IO.Stream openFileStream = System.IO.File.Open(dlg.FileName, System.IO.FileMode.Open);
-                BinaryFormatter deserializer = new BinaryFormatter();
+                BinaryFormatter deserializer = new BinaryFormatter { Binder = new SetupFileBinder() };
                 bool error = false, version_mismatch = false, device_mismatch = false;
 
                 try
@@ -698,7 +698,7 @@ namespace DspAmp
             {
                 SetBusyStatus(true, langpack.GetItem("08", "1003"));
                 System.IO.Stream openFileStream = System.IO.File.Open(dlg.FileName, System.IO.FileMode.Open);
-                BinaryFormatter deserializer = new BinaryFormatter();
+                BinaryFormatter deserializer = new BinaryFormatter { Binder = new SetupFileBinder() };
                 bool error = false, device_mismatch = false, version_mismatch = false, incompatibility = false;
 
                 try

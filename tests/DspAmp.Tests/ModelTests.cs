@@ -36,12 +36,18 @@ namespace DspAmp.Tests
             saved.FrontDeeq[6].Synthesis[60] = 2.25;
             saved.HardwarePresets[2].PresetName = "Road";
 
-            BinaryFormatter formatter = new BinaryFormatter();
+            // File > Load and Memories > Load from file read with the setup-file binder.
+            BinaryFormatter formatter = new BinaryFormatter { Binder = new SetupFileBinder() };
             MemoryStream file = new MemoryStream();
-            formatter.Serialize(file, saved);
+            new BinaryFormatter().Serialize(file, saved);
             file.Position = 0;
             DeviceConfiguration loaded = (DeviceConfiguration)formatter.Deserialize(file);
             Assert.True(Equals(saved, loaded));
+            // A file that holds anything but a setup is refused before an object of it is made.
+            MemoryStream other = new MemoryStream();
+            new BinaryFormatter().Serialize(other, new System.Collections.ArrayList { "Road" });
+            other.Position = 0;
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => formatter.Deserialize(other));
             // Memories > Load from file takes a file of the running program's Major.Minor.
             System.Version program = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version ?? new System.Version(0, 0);
             Assert.Equal(new[] { program.Major, program.Minor }, loaded.SoftwareVersion);
