@@ -22,12 +22,14 @@ using System.Windows.Controls;
 namespace DspAmp
 {
     /// <summary>
-    /// Timer callback that moves a WndProgress bar and closes it once done_event is set.
+    /// Timer callback that moves a WndProgress bar and closes it once done_event is set, or as
+    /// failed once the job's progress has not moved for maxCount ticks.
     /// </summary>
     class ProgressStatusChecker
     {
         int invokeCount;
         int maxCount;
+        int lastProgress;
         Language.LanguagePack langpack;
         public ProgressStatusChecker(int count, Language.LanguagePack lp)
         {
@@ -44,6 +46,14 @@ namespace DspAmp
                 WndProgress progress_wnd = (WndProgress)stateInfo;
 
                 int percentage;
+
+                if (progress_wnd.progress != lastProgress)
+                {
+                    lastProgress = progress_wnd.progress;
+                    invokeCount = 0;
+                }
+                else
+                    invokeCount++;
 
                 if (invokeCount == maxCount)
                 {
@@ -764,10 +774,10 @@ namespace DspAmp
                     double f1c = DESettings.Fc[8];
 
 
-                    //Find where the maximum is
+                    //Find where the maximum is: the shelf's corner bin, as kmin is for the high shelf
                     index1 = 8;
                     index2 = i - 1;
-                    int kpeak = 0;
+                    int kpeak = 8;
 
                     if (index1 <= kpeak && kpeak <= index2)
                     {

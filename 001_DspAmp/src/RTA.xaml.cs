@@ -64,8 +64,9 @@ namespace DspAmp
                 values[i] = v;
 
             // y is measured from the top, so Ymax gives a zero margin (full bar) and Ymin gives a
-            // margin equal to the height (empty bar).
-            double y = GridBars.ActualHeight - (GridBars.ActualHeight) * (values[i] - Ymin) / (Ymax - Ymin);
+            // margin equal to the height (empty bar). An empty range (Ymin equal to Ymax) shows an
+            // empty bar.
+            double y = (Ymax == Ymin) ? GridBars.ActualHeight : GridBars.ActualHeight - (GridBars.ActualHeight) * (values[i] - Ymin) / (Ymax - Ymin);
             bars[i].Margin = new Thickness(0, y, 0, 0);
 
             this.UpdateLayout();

@@ -60,9 +60,17 @@ namespace DspAmp
                 string filename = openFileDialog1.FileName;
                 string file = System.IO.File.ReadAllText(filename);
                 // Loaded files are passed through Crypto.Decrypt, so this matches files written by
-                // GetDiagnostics and by the Save button, which encrypt them.
-                string clearFile = Cryptography.Crypto.Decrypt(file);
-                txtReport.Text = clearFile;
+                // GetDiagnostics and by the Save button, which encrypt them. A file that was not
+                // written encrypted shows the error in place of the report.
+                try
+                {
+                    string clearFile = Cryptography.Crypto.Decrypt(file);
+                    txtReport.Text = clearFile;
+                }
+                catch (Exception ex)
+                {
+                    txtReport.Text = ex.Message;
+                }
             }
         }
 
@@ -453,10 +461,12 @@ namespace DspAmp
             try
             {
                 // Only the "0x" prefix is stripped; Convert.ToUInt32 with base 16 parses the rest.
-                // Bad text, an overflow or a device error is shown in place of the report, and the
-                // method returns.
+                // Bad text, an overflow, an end below the start or a device error is shown in
+                // place of the report, and the method returns.
                 addr = Convert.ToUInt32(Addr1.Text.Replace("0x", String.Empty), 16);
                 last = Convert.ToUInt32(Addr2.Text.Replace("0x", String.Empty), 16);
+                if (last < addr)
+                    throw new ArgumentOutOfRangeException("Addr2");
                 Message.MsgFlashDump(addr, last, out data);
             }
             catch (Exception ex)
@@ -467,8 +477,7 @@ namespace DspAmp
 
             int f;
             // Prints last - addr bytes followed by one more, so the range is inclusive. For
-            // example, 0x10..0x13 prints 4 bytes. The bound is computed in unsigned arithmetic, so
-            // last < addr wraps to a very large count.
+            // example, 0x10..0x13 prints 4 bytes. last is not below addr here.
             for (f = 0; f < (last - addr); f++)
             {
                 // A blank line is inserted before each pair of zero bytes, which splits the dump
@@ -494,10 +503,12 @@ namespace DspAmp
 
             try
             {
-                // EEPROM addresses are 16-bit. A value above 0xFFFF fails to parse and the error
-                // is shown instead of the dump.
+                // EEPROM addresses are 16-bit. A value above 0xFFFF, or an end below the start,
+                // is shown as an error instead of the dump.
                 addr = Convert.ToUInt16(Addr1.Text.Replace("0x", String.Empty), 16);
                 last = Convert.ToUInt16(Addr2.Text.Replace("0x", String.Empty), 16);
+                if (last < addr)
+                    throw new ArgumentOutOfRangeException("Addr2");
                 Message.MsgEepromDump(addr, last, out data);
             }
             catch (Exception ex)
@@ -508,8 +519,7 @@ namespace DspAmp
 
             int f;
 
-            // Here the operands are promoted to int, so last < addr gives a negative count. The
-            // loop is then skipped and only data[0] is printed after it.
+            // last is not below addr here, so the count is never negative.
             for (f = 0; f < (last - addr); f++)
             {
                 txtReport.Text += "0x" + data[f].ToString("X2");

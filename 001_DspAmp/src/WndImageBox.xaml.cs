@@ -41,13 +41,12 @@ namespace DspAmp
         }
 
         /// <summary>
-        /// When a Button1Event subscriber exists, this method does not call Close; the subscriber
-        /// decides what happens to the window. DialogResult and MessageBoxResult are set before the
-        /// subscriber runs, so it can read them.
+        /// When a Button1Event subscriber exists, this method neither sets DialogResult nor calls
+        /// Close; the subscriber decides what happens to the window. MessageBoxResult is set before
+        /// the subscriber runs, so it can read it.
         /// </summary>
         private void Button1_Click(object sender, RoutedEventArgs e)
         {
-            DialogResult = true;
             MessageBoxResult = 1;
 
             if (Button1Event != null)
@@ -56,6 +55,7 @@ namespace DspAmp
             }
             else
             {
+                DialogResult = true;
                 Close();
             }
         }

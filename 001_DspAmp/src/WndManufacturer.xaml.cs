@@ -202,20 +202,20 @@ namespace DspAmp {
     }
 
     /// <summary>
-    /// Only copies the selections into devcon and does not talk to the device itself. Every combo
-    /// needs a selected MyComboboxItem at this point.
+    /// Only copies the selections into devcon and does not talk to the device itself. A list left
+    /// unselected (its stored value was not in the list) keeps the stored value.
     /// </summary>
     private void btnOk_Click(object sender, RoutedEventArgs e) {
 
       // current
       devcon.curr_control_enable = Convert.ToByte(((MyComboboxItem)C_Enabled.SelectedValue).Value);
-      devcon.curr_average_time = Convert.ToInt32(((MyComboboxItem)C_AverageTime.SelectedValue).Value);
-      devcon.curr_current_threshold = Convert.ToInt32(((MyComboboxItem)C_CurrentThreshold.SelectedValue).Value);
+      devcon.curr_average_time = Convert.ToInt32(((MyComboboxItem)C_AverageTime.SelectedValue)?.Value ?? devcon.curr_average_time);
+      devcon.curr_current_threshold = Convert.ToInt32(((MyComboboxItem)C_CurrentThreshold.SelectedValue)?.Value ?? devcon.curr_current_threshold);
       // voltage
       devcon.volt_control_enable = Convert.ToByte(((MyComboboxItem)V_Enabled.SelectedValue).Value);
-      devcon.volt_average_time = Convert.ToInt32(((MyComboboxItem)V_AverageTime.SelectedValue).Value);
-      devcon.volt_current_threshold = Convert.ToInt32(((MyComboboxItem)V_CurrentThreshold.SelectedValue).Value);
-      devcon.volt_voltage_threshold = Convert.ToInt32(((MyComboboxItem)V_VoltageThreshold.SelectedValue).Value);
+      devcon.volt_average_time = Convert.ToInt32(((MyComboboxItem)V_AverageTime.SelectedValue)?.Value ?? devcon.volt_average_time);
+      devcon.volt_current_threshold = Convert.ToInt32(((MyComboboxItem)V_CurrentThreshold.SelectedValue)?.Value ?? devcon.volt_current_threshold);
+      devcon.volt_voltage_threshold = Convert.ToInt32(((MyComboboxItem)V_VoltageThreshold.SelectedValue)?.Value ?? devcon.volt_voltage_threshold);
 
       DialogResult = true;
       this.Close();

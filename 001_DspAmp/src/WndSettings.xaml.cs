@@ -655,7 +655,7 @@ namespace DspAmp
 			if (chkAbsorptionLimiterEnable.IsChecked == true)
 			{
 				devcon.curr_control_enable = 1;
-				devcon.curr_current_threshold = System.Convert.ToInt32(((MyComboboxItem)MaximumCurrentDraw.SelectedValue).Value);
+				devcon.curr_current_threshold = System.Convert.ToInt32(((MyComboboxItem)MaximumCurrentDraw.SelectedValue)?.Value ?? devcon.curr_current_threshold);
 			}
 			else
 			{
