@@ -263,9 +263,8 @@ namespace CarConfigCtrl
             RefPos_RC.Checked -= new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_RC_Checked);
 
             // The stored value is mapped by raw number: 0 FL, 1 FC, 2 FR, 3 RC. Any other value
-            // leaves all four radios as they were. ReferencePosition itself is not updated here,
-            // so the property and the radios can differ until the next SetDeviceConfig or user
-            // click.
+            // leaves all four radios as they were. ReferencePosition takes the stored value too,
+            // so the property and the radios agree.
             switch (dc.DelayReferencePosition[(int)dc.Preset])
             {
                 case 0: RefPos_FL.IsChecked = true; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = false; RefPos_RC.IsChecked = false; break;
@@ -273,6 +272,7 @@ namespace CarConfigCtrl
                 case 2: RefPos_FL.IsChecked = false; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = true; RefPos_RC.IsChecked = false; break;
                 case 3: RefPos_FL.IsChecked = false; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = false; RefPos_RC.IsChecked = true; break;
             }
+            ReferencePosition = (REFERENCE_POSITION)dc.DelayReferencePosition[(int)dc.Preset];
 
             RefPos_FL.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FL_Checked);
             RefPos_FC.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FC_Checked);
