@@ -249,7 +249,7 @@ namespace Language
             // Define group: Wizard
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0101", "Start", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0102", "Anuluj", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
-            lang.Items.Add(new LabelItem(GROUP_WIZARD, "0103", "Następny", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
+            lang.Items.Add(new LabelItem(GROUP_WIZARD, "0103", "Dalej", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0104", "Powrót", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0105", "Pomiń", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0106", "Idź", DEFAULT_FONTFAMILY, DEFAULT_BUTTON_FONTSIZE));
@@ -276,8 +276,8 @@ namespace Language
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "020304", "ZIELONY = ok, CZERWONY = zniekształcenia, OFF = za cicho\nWciśnij 'Dalej' aby kontynuować.\n'Powrót' aby zacząć od nowa.", DEFAULT_FONTFAMILY, DEFAULT_LARGE_FONTSIZE));
             // Entries "020305" and "020306" are smaller (11) than the other bodies of this page
             // (14), because each holds a heading line followed by a longer explanation.
-            lang.Items.Add(new LabelItem(GROUP_WIZARD, "020305", "0dB reference setup\nRegola la sensibilità di ingresso in modo che il massimo volume non distorto sia uguale a 0dBFS.", DEFAULT_FONTFAMILY, DEFAULT_MEDIUM_FONTSIZE));
-            lang.Items.Add(new LabelItem(GROUP_WIZARD, "020306", "musical setup\nRegola la sensibilità di ingresso per un livello di ascolto musicale medio.\nATTENZIONE: il volume di riproduzione sarà in generale più elevato, ma si potrebbe avere distorsione nel caso di tracce normalizzate nell'intorno di 0dBFS. Abbassare il volume della sorgente oppure regolare la sensibilità manualmente.", DEFAULT_FONTFAMILY, DEFAULT_MEDIUM_FONTSIZE));
+            lang.Items.Add(new LabelItem(GROUP_WIZARD, "020305", "Ustawienie odniesienia 0dB\nUstawia czułość wejścia tak, aby maksymalna niezniekształcona głośność odpowiadała 0dBFS.", DEFAULT_FONTFAMILY, DEFAULT_MEDIUM_FONTSIZE));
+            lang.Items.Add(new LabelItem(GROUP_WIZARD, "020306", "Ustawienie muzyczne\nUstawia czułość wejścia dla średniego poziomu słuchania muzyki.\nUWAGA: głośność odtwarzania będzie zwykle wyższa, ale przy utworach znormalizowanych w okolicy 0dBFS mogą wystąpić zniekształcenia. Zmniejsz głośność źródła albo ustaw czułość ręcznie.", DEFAULT_FONTFAMILY, DEFAULT_MEDIUM_FONTSIZE));
 
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "0204", "De-equalizacja", DEFAULT_FONTFAMILY, DEFAULT_MEDIUM_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_WIZARD, "020401", "Przełącz odtwarzacz CD do Track 2 i naciśnij 'Idź' aby sprawdzić poziomy sygnałów odtwarzacza...\nWciśnij 'Pomiń' aby pominąć procedurę.", DEFAULT_FONTFAMILY, DEFAULT_LARGE_FONTSIZE));

@@ -33,5 +33,15 @@ namespace DspAmp.Tests
                     Assert.NotEqual("", p.Item2.GetItem(item.Group, item.Key).Label);
             }
         }
+
+        [Fact]
+        public void PolishInputLevelExplanationsAreNotTheItalianOnes()
+        {
+            LanguagePack polish = Polish.CreatePolishLanguagePack();
+            LanguagePack italian = Italian.CreateItalianLanguagePack();
+            // The wizard's input level page: its two explanations.
+            foreach (string key in new[] { "020305", "020306" })
+                Assert.Empty(polish.GetItem("06", key).Label.Split('\n').Intersect(italian.GetItem("06", key).Label.Split('\n')));
+        }
     }
 }
