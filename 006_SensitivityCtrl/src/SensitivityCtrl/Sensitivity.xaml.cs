@@ -36,13 +36,15 @@ namespace SensitivityCtrl
         /// <summary>
         /// Every slider is disabled first, then only channels whose type is not DisabledChId are
         /// enabled and loaded. Values are written with raise_event, so each changed position is
-        /// reported to the host. Link is set last, so when it turns on here its windows are
-        /// computed from the loaded positions.
+        /// reported to the host. Link is cleared first, so a loaded value neither moves the other
+        /// sliders nor is held by an earlier link window, and set last, so when it turns on here
+        /// its windows are computed from the loaded positions.
         /// </summary>
         public void SetDeviceConfig(DeviceConfigurationCtrl.DeviceConfiguration dc, bool linked_enabled)
         {
             LayoutReset();
             devconf = dc;
+            SensitivitiesLink.IsChecked = false;
             for (int i = 0; i < 6; i++)
             {
                 if (devconf.DeviceIO.InChannels[i].ChannelType != DeviceConfigurationCtrl.InChannelIDs.DisabledChId)

@@ -110,11 +110,11 @@ namespace SensitivityCtrl
         
         /// <summary>
         /// Moves by value positions without raising SliderEvent. A result outside the selection
-        /// leaves the slider where it is.
+        /// leaves the slider where it is and returns false.
         /// </summary>
         public bool SetSensitivityDelta(int value)
         {
-            bool RangeOk = true;
+            bool RangeOk = false;
 
             if ((LevelOwnSlider.SelectionStart <= (LevelOwnSlider.Value + value)) && ((LevelOwnSlider.Value + value) <= LevelOwnSlider.SelectionEnd))
             {
