@@ -563,8 +563,9 @@ namespace WizardCtrl
             catch(Exception ex)
             {
                 // If a comparison throws, for example on a null selector, the message is shown and
-                // the result covers only the pairs checked before that point.
+                // the check fails, since the pairs after that point were not checked.
                 MessageBox.Show(ex.Source + " - " + ex.Message);
+                check = false;
             }
             return check;
         }

@@ -493,8 +493,9 @@ namespace WizardCtrl
                 }
             }
 
-            // A mono subwoofer is counted in its own total, which only enters the empty-selection
-            // test below. The L/R subwoofer pair is counted as ordinary loudspeaker channels.
+            // A mono subwoofer is counted in its own total, which takes a sub-only output or a
+            // full-range one left over by the others. The L/R subwoofer pair is counted as
+            // ordinary loudspeaker channels.
             if (SB_checked)
             {
                 if (Chk_SB_checked)
@@ -566,6 +567,12 @@ namespace WizardCtrl
             // number of center and loudspeaker channels needed is greater than the available full range channel
             // numbers that are not used by linked or bridged channels
             if (SubwooferChannelsNeeded + loudSpeakerChannelsNeeded > FullRangeChannelCapability - ConnectedLSChannelsNeeded * 2)
+            {
+                return false;
+            }
+
+            // An unbridged mono subwoofer needs a sub-only output or a full-range one still free
+            if (SubwooferMonoChannelsNeeded > SubRangeChannelCapability + FullRangeChannelCapability - ConnectedLSChannelsNeeded * 2 - SubwooferChannelsNeeded - loudSpeakerChannelsNeeded)
             {
                 return false;
             }
