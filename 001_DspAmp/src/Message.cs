@@ -1346,9 +1346,8 @@ namespace DspAmp
         }
         /// <summary>
         /// Returns six levels in dB. Each one is 20*log10 of a fixed-point value converted by
-        /// Utils.UInt2Float_32. With no device, every value is negative infinity, the dB value of
-        /// zero amplitude. The result of ReadRequest is ignored, so after a failed read the values
-        /// come from whatever RD_PACKET still holds.
+        /// Utils.UInt2Float_32. With no device, or when the read fails, every value is negative
+        /// infinity, the dB value of zero amplitude.
         /// </summary>
         public static void GetInputClip(out float[] rms_values)
         {
@@ -1362,7 +1361,7 @@ namespace DspAmp
                     usbdev.WR_PACKET[1] = 0xff;
                     for (int i = 2; i < usbdev.PACKET_SIZE; i++)
                         usbdev.WR_PACKET[i] = 0xff;
-                    usbdev.ReadRequest(true);
+                    bool read_ok = (usbdev.ReadRequest(true) == 0);
                     Defines.WORD32 data = new Defines.WORD32();
                     rms_values = new float[6];
                     for (int i = 0; i < 6; i++)
@@ -1373,7 +1372,7 @@ namespace DspAmp
                         data.b3 = usbdev.RD_PACKET[i * 4 + 4];
                         // A converted value of 0 gives negative infinity, and a negative one gives
                         // NaN, and both are passed on unchanged.
-                        rms_values[i] = 20.0F * (float)Math.Log10(Utils.UInt2Float_32(1, 31, data.uval));
+                        rms_values[i] = read_ok ? 20.0F * (float)Math.Log10(Utils.UInt2Float_32(1, 31, data.uval)) : float.NegativeInfinity;
                     }
                 }
                 else
@@ -1464,8 +1463,8 @@ namespace DspAmp
 
         /// <summary>
         /// Fills 61 signed meter bytes from RD_PACKET[2] to [62], after a presence byte at index 1,
-        /// so the read buffer must hold at least 63 bytes. The ReadRequest result is ignored here
-        /// as in GetInputClip. With no device, every value is zero.
+        /// so the read buffer must hold at least 63 bytes. With no device, or when the read fails,
+        /// the presence and every value are zero.
         /// </summary>
         public static void GetDeeqCurveMeter(out byte signal_presence, out sbyte[] meter)
         {
@@ -1479,11 +1478,11 @@ namespace DspAmp
                     usbdev.WR_PACKET[1] = 0xff;
                     for (int i = 2; i < usbdev.PACKET_SIZE; i++)
                         usbdev.WR_PACKET[i] = 0xff;
-                    usbdev.ReadRequest(true);
+                    bool read_ok = (usbdev.ReadRequest(true) == 0);
                     meter = new sbyte[61];
-                    signal_presence = usbdev.RD_PACKET[1];
+                    signal_presence = read_ok ? usbdev.RD_PACKET[1] : (byte)0;
                     for (int i = 0; i < 61; i++)
-                        meter[i] = (sbyte)usbdev.RD_PACKET[i + 2];
+                        meter[i] = read_ok ? (sbyte)usbdev.RD_PACKET[i + 2] : (sbyte)0;
                 }
                 else
                 {

@@ -38,6 +38,7 @@ namespace DspAmp
             int res = -1;
             string URI = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
 
+            HttpWebResponse webResponse = null;
             try
             {
                 HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(URI);
@@ -46,7 +47,7 @@ namespace DspAmp
                 webRequest.MaximumResponseHeadersLength = 4;
                 webRequest.Credentials = CredentialCache.DefaultCredentials;
 
-                HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
+                webResponse = (HttpWebResponse)webRequest.GetResponse();
 
                 Console.WriteLine("content length is {0}", webResponse.ContentLength);
                 Console.WriteLine("content type is {0}", webResponse.ContentType);
@@ -92,6 +93,12 @@ namespace DspAmp
             {
                 res = -2;
             }
+            finally
+            {
+                // Also closes the response, and its stream, when reading it failed.
+                if (webResponse != null)
+                    webResponse.Close();
+            }
 
             return res;
         }
@@ -108,6 +115,7 @@ namespace DspAmp
             int res = -1;
             string URI = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
 
+            HttpWebResponse webResponse = null;
             try
             {
                 HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(URI);
@@ -116,7 +124,7 @@ namespace DspAmp
                 webRequest.MaximumResponseHeadersLength = 4;
                 webRequest.Credentials = CredentialCache.DefaultCredentials;
 
-                HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
+                webResponse = (HttpWebResponse)webRequest.GetResponse();
 
                 Console.WriteLine("content length is {0}", webResponse.ContentLength);
                 Console.WriteLine("content type is {0}", webResponse.ContentType);
@@ -153,6 +161,12 @@ namespace DspAmp
             catch
             {
                 res = -2;
+            }
+            finally
+            {
+                // Also closes the response, and its stream, when reading it failed.
+                if (webResponse != null)
+                    webResponse.Close();
             }
 
             return res;

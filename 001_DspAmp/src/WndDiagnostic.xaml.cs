@@ -329,9 +329,8 @@ namespace DspAmp
                         reg++;
                         // Each 32-bit word is converted with Utils.UInt2Float_32(3, 29, ...),
                         // which suggests a fixed-point layout of 3 integer bits and 29 fractional
-                        // bits. The status is not checked, so a failed read prints whatever value
-                        // is left in response_data.
-                        report +=  Utils.UInt2Float_32(3, 29, response_data) + " ";
+                        // bits. A failed read prints its status in parentheses instead.
+                        report +=  (status == 0 ? Utils.UInt2Float_32(3, 29, response_data).ToString() : "(" + status + ")") + " ";
                     }
                     report += "\n";
                 }
@@ -351,7 +350,7 @@ namespace DspAmp
                         response_data = 0;
                         Message.MsgDspRead(reg, out status, out response_data);
                         reg++;
-                        report +=  Utils.UInt2Float_32(3, 29, response_data) + " ";
+                        report +=  (status == 0 ? Utils.UInt2Float_32(3, 29, response_data).ToString() : "(" + status + ")") + " ";
                     }
                     report += "\n";
                 }

@@ -103,32 +103,28 @@ namespace DspAmp {
 
     private void Button1_Click(object sender, RoutedEventArgs e) {
 
-      // Setting DialogResult requires the box to have been opened with ShowDialog; WPF throws
-      // InvalidOperationException otherwise. On a modal window, setting it also starts closing the
-      // window.
-      DialogResult = true;
-      // Set before raising the event so handlers can read which button was pressed.
+      // Set before raising the event so handlers can read which button was pressed. A handler
+      // decides what happens to the box; without one, DialogResult (which needs the box to have
+      // been opened with ShowDialog) closes it.
       MessageBoxResult = (int)MessageBoxResult_Id.MESSAGE_BOX_1;
       if (Button1Event != null) Button1Event(sender, e);
-      else this.Close();
+      else { DialogResult = true; this.Close(); }
 
     }
 
     private void Button2_Click(object sender, RoutedEventArgs e) {
 
-      DialogResult = true;
       MessageBoxResult = (int)MessageBoxResult_Id.MESSAGE_BOX_2;
       if (Button2Event != null) Button2Event(sender, e);
-      else this.Close();
+      else { DialogResult = true; this.Close(); }
 
     }
 
     private void Button3_Click(object sender, RoutedEventArgs e) {
 
-      DialogResult = true;
       MessageBoxResult = (int)MessageBoxResult_Id.MESSAGE_BOX_3;
       if(Button3Event != null) Button3Event(sender, e);
-      else this.Close();
+      else { DialogResult = true; this.Close(); }
 
     }
 

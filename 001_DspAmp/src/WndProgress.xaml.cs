@@ -79,7 +79,7 @@ namespace DspAmp
             //判断设备是否断开
             if (value.StatusCode == 0)
             {
-                // Abort raises ThreadAbortException in the job thread. The empty catch does not
+                // Abort raises ThreadAbortException in the job thread. The job's catch does not
                 // stop it, because the runtime raises it again at the end of the catch, so the job
                 // never reaches done_event.Set.
                 job.Abort();
@@ -244,8 +244,8 @@ namespace DspAmp
 
         /// <summary>
         /// Sends every setting to the unit in a fixed packet order. It starts with 0xA5 and ends
-        /// with 0xA6, adding one to progress per counted packet, and always signals done_event when
-        /// it returns normally.
+        /// with 0xA6, adding one to progress per counted packet, and signals done_event when the
+        /// sequence completes.
         /// </summary>
         void WriteDevice(object data)
         {
@@ -264,9 +264,9 @@ namespace DspAmp
                     byte cCnt;
                     Defines.PRESETS[] presets_test = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
 
-                    // Any exception ends the packet sequence silently. done_event is still set
-                    // afterwards, progress stays wherever it stopped, and on a read devcon holds
-                    // only the fields filled so far.
+                    // Any exception ends the packet sequence. The job returns without setting
+                    // done_event, so progress stays wherever it stopped and the status checker
+                    // closes the window as failed.
                     try
                     {
                         //-- 将设备置为配置模式
@@ -1008,7 +1008,7 @@ namespace DspAmp
 
                         System.Threading.Thread.Sleep(50);
                     }
-                    catch { }
+                    catch { return; }
                 }
                 else
                 {
@@ -1023,14 +1023,14 @@ namespace DspAmp
                 }
             }
 
-            // done_event is signalled exactly once per job that returns normally. An
-            // AutoResetEvent releases one waiter and then resets.
+            // done_event is signalled exactly once per job that completes. An AutoResetEvent
+            // releases one waiter and then resets.
             p_win.done_event.Set();
         }
 
         /// <summary>
         /// Reads every setting from the unit into a new DeviceConfiguration, in a fixed order that
-        /// starts with 0xA5 and ends with 0xA6. It signals done_event when it returns normally.
+        /// starts with 0xA5 and ends with 0xA6. It signals done_event when the sequence completes.
         /// </summary>
         void ReadDevice(object data)
         {
@@ -1048,9 +1048,9 @@ namespace DspAmp
                     byte cCnt;
                     Defines.PRESETS[] presets_test = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
 
-                    // Any exception ends the read silently. done_event is still set, progress
-                    // stays short of maximum, and devcon keeps whatever was filled before the
-                    // failure.
+                    // Any exception ends the read. done_event is not set, progress stays short of
+                    // maximum, and the status checker closes the window as failed, so the caller
+                    // does not take the partly filled devcon.
                     try
                     {
                         // A read always builds a fresh configuration, so the one passed to the
@@ -1881,7 +1881,7 @@ namespace DspAmp
 
                         System.Threading.Thread.Sleep(50);
                     }
-                    catch { }
+                    catch { return; }
                 }
                 else
                 {
