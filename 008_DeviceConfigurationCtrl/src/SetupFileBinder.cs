@@ -26,11 +26,12 @@ namespace DeviceConfigurationCtrl
             }
             else if (name == typeof(object).Assembly.GetName().Name)
             {
-                Type element = typeof(object).Assembly.GetType(typeName);
+                Type plain = typeof(object).Assembly.GetType(typeName);
+                Type element = plain;
                 while (element != null && element.IsArray)
                     element = element.GetElementType();
                 if (element != null && (element.IsPrimitive || element == typeof(string)))
-                    type = typeof(object).Assembly.GetType(typeName);
+                    type = plain;
             }
 
             if (type == null)
