@@ -372,7 +372,7 @@ namespace DspAmp
                         {
                             // Bits 6-7 of ExternalAmplifiers give a value 0-3; 0xC0 gives 3 and
                             // 0x40 gives 1.
-                            byte ext_amp_enabled = (byte)((int)(this.wiz.devconf.ExternalAmplifiers & 0xC0) >> 6);
+                            byte ext_amp_enabled = (byte)((this.wiz.devconf.ExternalAmplifiers & 0xC0) >> 6);
                             Message.MsgAnalysisSetup((byte[])e.Data, ext_amp_enabled);
                         }
                     }
@@ -657,14 +657,14 @@ namespace DspAmp
             avg = 0.0;
             for (i = 0; i < 61; i++)
             {
-                avg += (double)meter[i];
+                avg += meter[i];
             }
             avg = avg / 61;
             for (i = 0; i < 61; i++)
             {
                 // Subtracting the mean and negating turns the measured response into the
                 // correction; with a mean of 3 dB, a 5 dB bin becomes -2 dB.
-                meter_analysis[i] = -((double)meter[i] - avg);
+                meter_analysis[i] = -(meter[i] - avg);
             }
 
 

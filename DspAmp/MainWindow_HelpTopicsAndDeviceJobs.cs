@@ -50,7 +50,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, "0000000000000106");
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             // Help mode is switched off whether or not the page opened, so one click always ends
@@ -85,7 +85,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, "0000000000000103");
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -117,7 +117,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, "0000000000000102");
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -149,7 +149,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, "0000000000000101");
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -195,7 +195,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, "0000000000000107");
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -228,7 +228,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, e.Code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -261,7 +261,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, e.Code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -293,7 +293,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, e.Code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -325,7 +325,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, e.Code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -357,7 +357,7 @@ namespace DspAmp
             res = WebClient.OpenHelp(ssn, lang, e.Code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetHelpMode(false);
@@ -397,7 +397,7 @@ namespace DspAmp
             res = WebClient.OpenTutorial(ssn);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
         }
@@ -428,7 +428,7 @@ namespace DspAmp
             res = WebClient.OpenManual(ssn, lang);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
         }
@@ -468,7 +468,7 @@ namespace DspAmp
             res = WebClient.RegisterProduct(ssn, code);
             if (res != 0)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"07"), langpack.GetItem("08", (string)"0701"), langpack.GetItem("99", (string)"9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
         }
@@ -530,7 +530,7 @@ namespace DspAmp
             WndMessageBox wnd_msg;
             if (res == (int)WEB_STATUS.WEB_HAS_UPDATES)
             {
-                wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", (string)"08"), langpack.GetItem("08", (string)"0803"), langpack.GetItem("99", (string)"9902"), langpack.GetItem("99", (string)"9903"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
+                wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "08"), langpack.GetItem("08", "0803"), langpack.GetItem("99", "9902"), langpack.GetItem("99", "9903"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
                 wnd_msg.ShowDialog();
                 // Only Ok goes on to the full update check, using the same three values. Any other
                 // answer does nothing.
@@ -588,17 +588,17 @@ namespace DspAmp
                     // or the cast throws. Untagged items are not touched.
                     if (item.Tag != null)
                     {
-                        if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
+                        if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             item.IsEnabled = true;
                         }
-                        if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_FORD_AG)
+                        if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_FORD_AG)
                         {
                             item.IsEnabled = true;
                         }
                         // Offline, items tagged with this customization are disabled and the other
                         // two tagged kinds are enabled.
-                        if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_INSTYLE_R)
+                        if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_INSTYLE_R)
                             item.IsEnabled = false;
                     }
                 }
@@ -674,15 +674,15 @@ namespace DspAmp
                     {
                         if (item.Tag != null)
                         {
-                            if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
+                            if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                             {
                                 item.IsEnabled = true;
                             }
-                            if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_FORD_AG)
+                            if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_FORD_AG)
                             {
                                 item.IsEnabled = true;
                             }
-                            if ((int)item.Tag == (int)AP_ENUMS.CUSTOMIZATION_INSTYLE_R)
+                            if ((int)item.Tag == AP_ENUMS.CUSTOMIZATION_INSTYLE_R)
                             {
                                 item.IsEnabled = true;
                             }
@@ -718,7 +718,7 @@ namespace DspAmp
         {
             CloseAllWindows();
             WndProgress wnd_progress = new WndProgress(JOBTYPE.JOB_WRITE_DEVICE, usbdev, device_config, langpack);
-            wnd_progress.Owner = (Window)this;
+            wnd_progress.Owner = this;
             // Pinging stops before the job starts and restarts after it ends, on both the success
             // and the failure path.
             StopPing();
@@ -726,7 +726,7 @@ namespace DspAmp
             // ShowDialog returns a nullable bool. Only an explicit false counts as failure here.
             if (wnd_progress.ShowDialog() == false)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0306"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0306"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             SetBusyStatus(false, langpack.GetItem("08", "1001"));
@@ -741,12 +741,12 @@ namespace DspAmp
         {
             CloseAllWindows();
             WndProgress wnd_progress = new WndProgress(JOBTYPE.JOB_READ_DEVICE, usbdev, null, langpack);
-            wnd_progress.Owner = (Window)this;
+            wnd_progress.Owner = this;
             StopPing();
             SetBusyStatus(true, langpack.GetItem("08", "1009"));
             if (wnd_progress.ShowDialog() == false)
             {
-                WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0307"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0307"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                 wnd_msg.ShowDialog();
             }
             else
@@ -901,7 +901,7 @@ namespace DspAmp
                     {
                         // Three-button prompt. Ok finalizes on the device, Cancel keeps the
                         // program open, and the third button closes without finalizing.
-                        WndMessageBox wnd_msg = new WndMessageBox((Window)this, langpack.GetItem("08", "04"), langpack.GetItem("08", "0401"), langpack.GetItem("99", "9902"), langpack.GetItem("99", "9903"), langpack.GetItem("99", "9905"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
+                        WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "04"), langpack.GetItem("08", "0401"), langpack.GetItem("99", "9902"), langpack.GetItem("99", "9903"), langpack.GetItem("99", "9905"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
                         wnd_msg.ShowDialog();
 
                         if (wnd_msg.MessageBoxResult == (int)MessageBoxResult.Ok)
@@ -911,7 +911,7 @@ namespace DspAmp
                             // closes anyway.
                             if (!Message.MsgFinalize())
                             {
-                                WndMessageBox wnd_msg1 = new WndMessageBox((Window)this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0303"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                                WndMessageBox wnd_msg1 = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0303"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
                                 wnd_msg1.ShowDialog();
                             }
                             SetBusyStatus(false, langpack.GetItem("08", "1001"));
@@ -931,7 +931,7 @@ namespace DspAmp
             // The dialog's result is ignored. Any changes are applied by the dialog itself through
             // the shared device and configuration objects.
             WndSensitivity wnd_sensitivity = new WndSensitivity(usbdev, device_config, langpack, true);
-            wnd_sensitivity.Owner = (Window)this;
+            wnd_sensitivity.Owner = this;
             if (wnd_sensitivity.ShowDialog() == true)
             {
                 // do nothing
@@ -948,7 +948,7 @@ namespace DspAmp
             foreach (Window wnd in Application.Current.Windows)
             {
                 // close (exceptions)
-                switch ((string)(wnd.GetType().Name))
+                switch (wnd.GetType().Name)
                 {
                     case "WndDeviceSelect":
                         ((WndDeviceSelect)wnd).DialogResult = false;

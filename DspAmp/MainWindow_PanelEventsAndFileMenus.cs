@@ -675,7 +675,7 @@ namespace DspAmp
                 finally
                 {
                     if (wc != null)
-                        ((IDisposable)wc).Dispose();
+                        wc.Dispose();
                 }
             }
         }

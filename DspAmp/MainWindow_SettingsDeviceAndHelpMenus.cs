@@ -156,8 +156,8 @@ namespace DspAmp
 
                         // Each channel is sent to the device for bank 0 and bank 1 right after its
                         // values are computed, before the next channel is processed.
-                        Message.MsgXo(0, (byte)channel, device_config.ChannelXo[0, (int)((byte)channel)]);
-                        Message.MsgXo(1, (byte)channel, device_config.ChannelXo[1, (int)((byte)channel)]);
+                        Message.MsgXo(0, (byte)channel, device_config.ChannelXo[0, channel]);
+                        Message.MsgXo(1, (byte)channel, device_config.ChannelXo[1, channel]);
                     }
                     Update_GUI(langpack);
                 }
