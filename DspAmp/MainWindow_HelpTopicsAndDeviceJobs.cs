@@ -498,8 +498,7 @@ namespace DspAmp
                     break;
             }
             string xasversion, hwversion;
-            System.Reflection.Assembly assembly = Assembly.GetExecutingAssembly();
-            System.Reflection.AssemblyName assembly_name = assembly.GetName();
+            System.Reflection.AssemblyName assembly_name = Assembly.GetExecutingAssembly().GetName();
             xasversion = assembly_name.Version.Major.ToString() + "." +
                          assembly_name.Version.Minor.ToString() + "." +
                          assembly_name.Version.Build.ToString() + "." +

@@ -180,8 +180,7 @@ namespace DspAmp
                 if (device_config.DeviceIO.OutChannels[i].Enabled && device_config.DeviceIO.OutChannels[i].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[i].ChannelType != 0xFF)
                 {
                     int fdmp = device_config.ChannelDl[device_config.Preset, i].RelativeDelay * 4 + device_config.ChannelDl[device_config.Preset, i].FineDelaySettings;
-                    float fdmp1 = fdmp;
-                    data.uval = Utils.Float2UInt_32(15, 17, fdmp1);
+                    data.uval = Utils.Float2UInt_32(15, 17, fdmp);
                     device_config.ChannelDl[device_config.Preset, i].Delay = data.uval;
                     Message.MsgDl(device_config.Preset, (byte)i, device_config.ChannelDl[device_config.Preset, i]);
 
