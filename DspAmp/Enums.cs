@@ -41,7 +41,7 @@ namespace DspAmp
     }
 
     /// <summary>
-    /// The button of a three-button WndMessageBox: Ok is the first, Cancel the third.
+    /// The button of a WndMessageBox: Ok is the first, Cancel the third of a three-button one.
     /// </summary>
     enum MessageBoxResult
     {

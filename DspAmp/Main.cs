@@ -449,7 +449,7 @@ namespace DspAmp
 
                                         // Calculate sensitivity. Check from maximum sensitivity step and compare its dB value with
                                         // the maximum value && check if the maximum value is low
-                                        for (int i = 0; i < 6; i++)
+                                        for (int i = 0; i < DeviceConfiguration.NUM_INPUTS; i++)
                                         {
                                             if (max_rms_value[i] > (LOW_SIGNAL_THRESHOLD)) //if the channel captured some sound
                                             {
@@ -591,7 +591,7 @@ namespace DspAmp
 
                                             // Routing moves on to the next curve only after this
                                             // one is stored; after curve 8 nothing more is routed.
-                                            if (fr < 8)
+                                            if (fr < DeviceConfiguration.NUM_DEEQ_CURVES)
                                                 Message.MsgDeeqCurveRouter((byte)(fr + 1));
                                         }
                                     }

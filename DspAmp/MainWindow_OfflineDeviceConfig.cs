@@ -36,12 +36,12 @@ namespace DspAmp
             // Each case assumes InChannels has at least 6 entries and OutChannels has 9.
             switch (device_model)
             {
-                case 3:
-                    device_config.DeviceModel = 3;
+                case Device.AP8:
+                    device_config.DeviceModel = Device.AP8;
                     // The second argument is 0 in all three models. The per-channel values below
                     // are written after this call, so they take precedence over anything
                     // SetDeviceOutput may have set on the same fields.
-                    device_config.SetDeviceOutput(3, 0);
+                    device_config.SetDeviceOutput(Device.AP8, 0);
 
                     // The six input roles are the same in all three models: 40, 48, 72, 80, 96 and
                     // 128, on indexes 0 to 5.
@@ -181,9 +181,9 @@ namespace DspAmp
                     device_config.DeviceIO.OutChannels[8].LowerBandChannelIndex = -1;
                     device_config.DeviceIO.OutChannels[8].HigherBandChannelIndex = -1;
                     break;
-                case 1:
-                    device_config.DeviceModel = 1;
-                    device_config.SetDeviceOutput(1, 0);
+                case Device.AP4:
+                    device_config.DeviceModel = Device.AP4;
+                    device_config.SetDeviceOutput(Device.AP4, 0);
 
                     device_config.DeviceIO.InChannels[0].ChannelType = 40;
                     device_config.DeviceIO.InChannels[0].ChannelIndex = 0;
@@ -316,9 +316,9 @@ namespace DspAmp
                     device_config.DeviceIO.OutChannels[8].LowerBandChannelIndex = -1;
                     device_config.DeviceIO.OutChannels[8].HigherBandChannelIndex = -1;
                     break;
-                case 2:
-                    device_config.DeviceModel = 2;
-                    device_config.SetDeviceOutput(2, 0);
+                case Device.AP5:
+                    device_config.DeviceModel = Device.AP5;
+                    device_config.SetDeviceOutput(Device.AP5, 0);
 
                     device_config.DeviceIO.InChannels[0].ChannelType = 40;
                     device_config.DeviceIO.InChannels[0].ChannelIndex = 0;
@@ -455,7 +455,7 @@ namespace DspAmp
             // set. For example, 43 & 24 = 8 and 51 & 24 = 16, so both link, and 72 & 24 = 8 links
             // as well. Type 0 and type 128 give 0, so the sub and unused outputs get -1. Both
             // equalizer rows, 0 and 1, are always written with the same value.
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                 if ((device_config.DeviceIO.OutChannels[i].ChannelType & 24) != 0)
                 {
                     // WorkingMode was set to 0 just above, so in this method every output with a
@@ -482,7 +482,7 @@ namespace DspAmp
             // them in both ChannelXo rows. It then converts the filter coefficients to the
             // fixed-point words kept in LpParams and HpParams. It runs over all nine outputs,
             // including disabled ones whose type is 0.
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
             {
                 int highest_band = 0;
                 // highest_band becomes 1 only for types 44, 52, 76 and 84. That happens when
@@ -570,7 +570,7 @@ namespace DspAmp
             // because the crossover loop above reads HigherBandChannelIndex before this pass runs.
             // Moving this loop earlier would change which neighbour that loop inspects, and so
             // could change highest_band and the reference filters.
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
             {
                 // The partner index is taken from Get_LR_ChannelIndex, which overrides the value
                 // written in the switch.

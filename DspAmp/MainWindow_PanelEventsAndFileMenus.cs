@@ -105,7 +105,7 @@ namespace DspAmp
                 }
                 
                 int max = 0;
-                for (int j = 0; j < 9; j++)
+                for (int j = 0; j < DeviceConfiguration.NUM_OUTPUTS; j++)
                 {
                     if (device_config.DeviceIO.OutChannels[j].Enabled && device_config.DeviceIO.OutChannels[j].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[j].ChannelType != 0xFF)
                     {
@@ -127,7 +127,7 @@ namespace DspAmp
                 }
 
                 bool error = false;
-                for (int j = 0; j < 9; j++)
+                for (int j = 0; j < DeviceConfiguration.NUM_OUTPUTS; j++)
                 {
                     if (device_config.DeviceIO.OutChannels[j].Enabled && device_config.DeviceIO.OutChannels[j].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[j].ChannelType != 0xFF)
                     {
@@ -159,7 +159,7 @@ namespace DspAmp
                         device_config.ChannelDl[device_config.Preset, device_config.Channel + 1].AbsoluteDelay = device_config.ChannelDl[device_config.Preset, device_config.Channel].AbsoluteDelay;
                     }
 
-                    for (int j = 0; j < 9; j++)
+                    for (int j = 0; j < DeviceConfiguration.NUM_OUTPUTS; j++)
                     {
                         if (device_config.DeviceIO.OutChannels[j].Enabled && device_config.DeviceIO.OutChannels[j].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[j].ChannelType != 0xFF)
                         {                         
@@ -175,7 +175,7 @@ namespace DspAmp
             FilterSettingsItem.LoadDLSettings(device_config);
 
             data = new Defines.WORD32();
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
             {
                 if (device_config.DeviceIO.OutChannels[i].Enabled && device_config.DeviceIO.OutChannels[i].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[i].ChannelType != 0xFF)
                 {
@@ -231,7 +231,7 @@ namespace DspAmp
 
             Message.MsgSource(device_config.Source);
 
-            if (usbdev.CUSTOMIZATION == 1)
+            if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
             {
             }
             else
@@ -257,11 +257,11 @@ namespace DspAmp
             Message.MsgDelayReferencePosition(device_config.Preset, device_config.DelayReferencePosition[device_config.Preset]);
             WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "02"), langpack.GetItem("08", "0203"), langpack.GetItem("99", "9902"), langpack.GetItem("99", "9903"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
             msgbox.ShowDialog();
-            if (msgbox.MessageBoxResult == 1)
+            if (msgbox.MessageBoxResult == (int)MessageBoxResult.Ok)
             {
                 device_config.ResetDelays(device_config.Preset);
                 FilterSettingsItem.LoadDLSettings(device_config);
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                 {
                     if (device_config.DeviceIO.OutChannels[i].Enabled && device_config.DeviceIO.OutChannels[i].ChannelType != 0x00 && device_config.DeviceIO.OutChannels[i].ChannelType != 0xFF)
                     {
@@ -585,17 +585,17 @@ namespace DspAmp
         private void MemoriesMenu_ResetCurrentMemoryItem_Click(object sender, RoutedEventArgs e)
         {
             int i;
-            int[,] FilterType = new int[9, 6];
-            float[,] FilterTypeLinearCoeff = new float[9, 6];
-            float[,] FilterTypeRadiansCoeff = new float[9, 6];
+            int[,] FilterType = new int[DeviceConfiguration.NUM_OUTPUTS, 6];
+            float[,] FilterTypeLinearCoeff = new float[DeviceConfiguration.NUM_OUTPUTS, 6];
+            float[,] FilterTypeRadiansCoeff = new float[DeviceConfiguration.NUM_OUTPUTS, 6];
             WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "02"), langpack.GetItem("08", "0209"), langpack.GetItem("99", "9904"), langpack.GetItem("99", "9905"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
             msgbox.ShowDialog();
-            if (msgbox.MessageBoxResult == 1)
+            if (msgbox.MessageBoxResult == (int)MessageBoxResult.Ok)
             {
                 WaitCursor wc = new WaitCursor();
                 try
                 {
-                    for (i = 0; i < 9; i++)
+                    for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                     {
                         if (device_config.DeviceIO.OutChannels[i].Bridged && device_config.DeviceIO.OutChannels[i].CanBridge == -1)
                         {
@@ -835,7 +835,7 @@ namespace DspAmp
                 }
             }
 
-            if (usbdev.CUSTOMIZATION == 1)
+            if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
             {
                 WndWizard ww = new WndWizard(device_config, model, langpack, 1);
                 ww.Owner = this;

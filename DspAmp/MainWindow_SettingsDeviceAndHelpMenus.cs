@@ -23,7 +23,7 @@ namespace DspAmp
         private void SettingsDeEqualizerMenu_ResetItem_Click(object sender, RoutedEventArgs e)
         {
             // Clears and resends all 8 flattener filters one by one before the status is changed.
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < DeviceConfigurationCtrl.DeviceConfiguration.NUM_DEEQ_CURVES; ++i)
             {
                 device_config.FrontDeeq[i].ResetFilters();
                 Message.MsgFl((byte)i, device_config.FrontDeeq[i]);
@@ -62,14 +62,14 @@ namespace DspAmp
             {
                 WndMessageBox wnd = new WndMessageBox(this, langpack.GetItem("08", "02"), langpack.GetItem("08", "0204"), langpack.GetItem("99", "9904"), langpack.GetItem("99", "9905"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
                 wnd.ShowDialog();
-                if (wnd.MessageBoxResult == 1)
+                if (wnd.MessageBoxResult == (int)MessageBoxResult.Ok)
                 {
                     device_config.WorkingMode = 0;
                     Message.MsgWorkingMode(device_config.WorkingMode);
                     // Rebuilds both crossover banks for every output channel from the reference
                     // settings. The loop runs over 9 channels, so OutChannels and ChannelXo must
                     // hold at least 9 entries.
-                    for (int channel = 0; channel < 9; ++channel)
+                    for (int channel = 0; channel < DeviceConfigurationCtrl.DeviceConfiguration.NUM_OUTPUTS; ++channel)
                     {
                         // mainlayout stays 0 unless the channel is one of four specific types (44,
                         // 52, 76 or 84). It becomes 1 when such a channel has no higher-band
@@ -301,7 +301,7 @@ namespace DspAmp
         /// </summary>
         private void OfflineMenu_AP8Item_Checked(object sender, RoutedEventArgs e)
         {
-            OfflineDeviceConfig(3);
+            OfflineDeviceConfig(Device.AP8);
             Update_GUI(langpack);
         }
 
@@ -310,7 +310,7 @@ namespace DspAmp
         /// </summary>
         private void OfflineMenu_AP4Item_Checked(object sender, RoutedEventArgs e)
         {
-            OfflineDeviceConfig(1);
+            OfflineDeviceConfig(Device.AP4);
             Update_GUI(langpack);
         }
 
@@ -319,7 +319,7 @@ namespace DspAmp
         /// </summary>
         private void OfflineMenu_AP5Item_Checked(object sender, RoutedEventArgs e)
         {
-            OfflineDeviceConfig(2);
+            OfflineDeviceConfig(Device.AP5);
             Update_GUI(langpack);
         }
 
@@ -460,7 +460,7 @@ namespace DspAmp
         {            
             WndMessageBox msgboxwnd = new WndMessageBox(this, langpack.GetItem("08", "02"), langpack.GetItem("08", "0205"), langpack.GetItem("99", "9902"), langpack.GetItem("99", "9903"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
             msgboxwnd.ShowDialog();
-            if (msgboxwnd.MessageBoxResult == 1)
+            if (msgboxwnd.MessageBoxResult == (int)MessageBoxResult.Ok)
             {
                 SetBusyStatus(true, langpack.GetItem("08", "1010"));
                 // The snapshot of the last-read configuration is replaced only when finalize
@@ -485,7 +485,7 @@ namespace DspAmp
         {
             WndMessageBox msgboxwnd = new WndMessageBox(this, langpack.GetItem("08", "02"), langpack.GetItem("08", "0206"), langpack.GetItem("99", "9904"), langpack.GetItem("99", "9905"), WND_MESSAGE_TYPE.WND_MESSAGE_WARNING, false);
 			msgboxwnd.ShowDialog();
-			if (msgboxwnd.MessageBoxResult == 1)
+			if (msgboxwnd.MessageBoxResult == (int)MessageBoxResult.Ok)
 			{
 				SetBusyStatus(true, langpack.GetItem("08", "1007"));
                 if(Message.MsgResetFactoryDefault() == false)
@@ -720,7 +720,7 @@ namespace DspAmp
                 {
                     // When CUSTOMIZATION is 1, or no device is present or attached, an empty
                     // firmware string is sent.
-                    if (usbdev.CUSTOMIZATION == 1)
+                    if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                     {
                         firmware = String.Empty;
                     }
