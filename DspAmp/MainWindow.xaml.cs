@@ -765,7 +765,7 @@ namespace DspAmp
                 DraggingEqualizerCtrl.FilterParams[] curr_fps = new DraggingEqualizerCtrl.FilterParams[3];
                 // Each slot holds the Pinpoints array of the matching curr_fps entry. Slots the
                 // loop does not fill stay null, and the casts below pass them on as null.
-                Object[] obj_arr = new Object[3];
+                Object[] curr_pps = new Object[3];
                 // nc counts the selected channels found so far. It is also the slot that the next
                 // selected channel fills.
                 int nc = 0;
@@ -795,7 +795,7 @@ namespace DspAmp
                         curr_fps[nc].InvertPhase = device_config.ChannelXo[device_config.Preset, c].InvertPhase;
                         // The EQ pinpoints come from the same preset as the crossover values, so
                         // each curve pairs crossover and EQ from the same channel.
-                        obj_arr[nc] = device_config.ChannelEq[device_config.Preset, c].Pinpoints;
+                        curr_pps[nc] = device_config.ChannelEq[device_config.Preset, c].Pinpoints;
                         nc++;
                     }
                 }
@@ -816,8 +816,8 @@ namespace DspAmp
                 fp.HPOrd = device_config.ChannelXo[device_config.Preset, device_config.Channel].HpSl + 1;
                 fp.InvertPhase = device_config.ChannelXo[device_config.Preset, device_config.Channel].InvertPhase;
                 //Redraw filter graphics
-                DraggingEqualizerItem.SetFilterGraphics(fp, curr_fps[0], curr_fps[1], curr_fps[2], (DeviceConfigurationCtrl.Pinpoint[])obj_arr[0], (DeviceConfigurationCtrl.Pinpoint[])obj_arr[1], 
-                    (DeviceConfigurationCtrl.Pinpoint[])obj_arr[2]);
+                DraggingEqualizerItem.SetFilterGraphics(fp, curr_fps[0], curr_fps[1], curr_fps[2], (DeviceConfigurationCtrl.Pinpoint[])curr_pps[0], (DeviceConfigurationCtrl.Pinpoint[])curr_pps[1], 
+                    (DeviceConfigurationCtrl.Pinpoint[])curr_pps[2]);
             }
         }
 

@@ -27,27 +27,27 @@ namespace DspAmp
         private void MainMenu_HelpModeOfflineItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             // Models outside the three listed fall to the default and pass an empty product code.
             // The call is still made and is not skipped.
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
             // OpenHelp returns 0 on success. Any other value shows the same generic error box.
-            res = WebClient.OpenHelp(ssn, lang, "0000000000000106");
+            res = WebClient.OpenHelp(brand, lang, "0000000000000106");
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -65,24 +65,24 @@ namespace DspAmp
         private void MainMenu_HelpModeSettingsItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, "0000000000000103");
+            res = WebClient.OpenHelp(brand, lang, "0000000000000103");
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -97,24 +97,24 @@ namespace DspAmp
         private void MainMenu_HelpModeMemoriesItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, "0000000000000102");
+            res = WebClient.OpenHelp(brand, lang, "0000000000000102");
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -129,24 +129,24 @@ namespace DspAmp
         private void MainMenu_HelpModeFileItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, "0000000000000101");
+            res = WebClient.OpenHelp(brand, lang, "0000000000000101");
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -175,24 +175,24 @@ namespace DspAmp
         private void HelpHighlights_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, "0000000000000107");
+            res = WebClient.OpenHelp(brand, lang, "0000000000000107");
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -208,24 +208,24 @@ namespace DspAmp
         private void CarConfigItem_HelpModeEvent(object sender, CarConfigCtrl.HelpEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, e.Code);
+            res = WebClient.OpenHelp(brand, lang, e.Code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -241,24 +241,24 @@ namespace DspAmp
         private void ChannelsListItem_HelpModeEvent(object sender, ChannelsListCtrl.HelpEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, e.Code);
+            res = WebClient.OpenHelp(brand, lang, e.Code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -273,24 +273,24 @@ namespace DspAmp
         private void LevelsItem_HelpModeEvent(object sender, LevelsCtrl.HelpEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, e.Code);
+            res = WebClient.OpenHelp(brand, lang, e.Code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -305,24 +305,24 @@ namespace DspAmp
         private void DraggingEqualizerItem_HelpModeEvent(object sender, DraggingEqualizerCtrl.HelpEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, e.Code);
+            res = WebClient.OpenHelp(brand, lang, e.Code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -337,24 +337,24 @@ namespace DspAmp
         private void FilterSettingsItem_HelpModeEvent(object sender, FilterSettingsCtrl.HelpEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenHelp(ssn, lang, e.Code);
+            res = WebClient.OpenHelp(brand, lang, e.Code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -378,23 +378,23 @@ namespace DspAmp
         private void HelpMenu_TutorialsItem_Click(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
-            res = WebClient.OpenTutorial(ssn);
+            res = WebClient.OpenTutorial(brand);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -408,24 +408,24 @@ namespace DspAmp
         private void HelpMenu_ManualItem_Click(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string lang = langpack.Code;
-            res = WebClient.OpenManual(ssn, lang);
+            res = WebClient.OpenManual(brand, lang);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -440,20 +440,20 @@ namespace DspAmp
         private void HelpMenu_RegisterProductItem_Click(object sender, RoutedEventArgs e)
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
             string code = "";
@@ -465,7 +465,7 @@ namespace DspAmp
                 code = System.Text.Encoding.UTF8.GetString(serialnumber);
             else
                 code = string.Empty;
-            res = WebClient.RegisterProduct(ssn, code);
+            res = WebClient.RegisterProduct(brand, code);
             if (res != 0)
             {
                 WndMessageBox wnd_msg = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
@@ -481,51 +481,51 @@ namespace DspAmp
         private void AutoCheckUpdate()
         {
             int res = 0;
-            string ssn = "";
+            string brand = "";
             switch (device_config.DeviceModel)
             {
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_8:
-                    ssn = "66755000";
+                    brand = "66755000";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_4:
-                    ssn = "66755010";
+                    brand = "66755010";
                     break;
                 case (int)DeviceConfigurationCtrl.DeviceModelType.AmpliWebAmp2_2:
-                    ssn = "66755020";
+                    brand = "66755020";
                     break;
                 default:
-                    ssn = string.Empty;
+                    brand = string.Empty;
                     break;
             }
-            string xasversion, hwversion;
+            string version, firmware;
             System.Reflection.AssemblyName assembly_name = Assembly.GetExecutingAssembly().GetName();
-            xasversion = assembly_name.Version.Major.ToString() + "." +
+            version = assembly_name.Version.Major.ToString() + "." +
                          assembly_name.Version.Minor.ToString() + "." +
                          assembly_name.Version.Build.ToString() + "." +
                          assembly_name.Version.Revision.ToString();
             // The firmware version is sent empty in three cases: no USB object, no attached
             // device, or a device with that one customization.
             if (usbdev == null)
-                hwversion = string.Empty;
+                firmware = string.Empty;
             else
             {
                 if (usbdev.IsDeviceAttached)
                 {
                     if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                     {
-                        hwversion = string.Empty;
+                        firmware = string.Empty;
                     }
                     else
                     {
-                        hwversion = usbdev.FirmwareVersion;
+                        firmware = usbdev.FirmwareVersion;
                     }
                 }
                 else
                 {
-                    hwversion = string.Empty;
+                    firmware = string.Empty;
                 }
             }
-            res = WebClient.AutoCheckUpdate(ssn, xasversion, hwversion);
+            res = WebClient.AutoCheckUpdate(brand, version, firmware);
             WndMessageBox wnd_msg;
             if (res == (int)WEB_STATUS.WEB_HAS_UPDATES)
             {
@@ -535,7 +535,7 @@ namespace DspAmp
                 // answer does nothing.
                 if (wnd_msg.MessageBoxResult == (int)MessageBoxResult.Ok)
                 {
-                    WebClient.CheckUpdate(ssn, xasversion, hwversion);
+                    WebClient.CheckUpdate(brand, version, firmware);
                 }
             }
         }
@@ -788,9 +788,9 @@ namespace DspAmp
 
                     read_ok = true;
                 }
-                catch(System.Exception eis)
+                catch(System.Exception ex)
                 {
-                    System.Console.WriteLine(eis.Message);
+                    System.Console.WriteLine(ex.Message);
                 }
             }
 
@@ -815,9 +815,9 @@ namespace DspAmp
                     xmlDoc.LoadXml(default_file);
                     xmlDoc.Save(filepath + filename);
                 }
-                catch (System.Exception eis)
+                catch (System.Exception ex)
                 {
-                    System.Console.WriteLine(eis.Message);
+                    System.Console.WriteLine(ex.Message);
                 }
             }
         }
@@ -847,9 +847,9 @@ namespace DspAmp
                 // stay in step.
                 xml_config.language = value;
             }
-            catch (System.Exception eis)
+            catch (System.Exception ex)
             {
-                System.Console.WriteLine(eis.Message);
+                System.Console.WriteLine(ex.Message);
             }
         }
 
@@ -875,9 +875,9 @@ namespace DspAmp
                 // Updated only after a successful save.
                 xml_config.check_for_updates_on_startup = value;
             }
-            catch (System.Exception eis)
+            catch (System.Exception ex)
             {
-                System.Console.WriteLine(eis.Message);
+                System.Console.WriteLine(ex.Message);
             }
         }
 
@@ -910,8 +910,8 @@ namespace DspAmp
                             // closes anyway.
                             if (!Message.MsgFinalize())
                             {
-                                WndMessageBox wnd_msg1 = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0303"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
-                                wnd_msg1.ShowDialog();
+                                WndMessageBox wnd_error = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0303"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                                wnd_error.ShowDialog();
                             }
                             SetBusyStatus(false, langpack.GetItem("08", "1001"));
                         }

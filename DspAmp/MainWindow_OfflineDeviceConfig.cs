@@ -496,17 +496,17 @@ namespace DspAmp
                         (device_config.DeviceIO.OutChannels[i].ChannelType == 76) ||
                         (device_config.DeviceIO.OutChannels[i].ChannelType == 84))
                 {
-                    // The variable is named ilower, but it holds HigherBandChannelIndex, the value
-                    // set in the switch. It must be -1 or a valid index from 0 to 8, because it is
-                    // used directly as an array index below.
-                    int ilower = device_config.DeviceIO.OutChannels[i].HigherBandChannelIndex;
-                    if (ilower == -1)
+                    // ihigher holds HigherBandChannelIndex, the value set in the switch. It must be
+                    // -1 or a valid index from 0 to 8, because it is used directly as an array
+                    // index below.
+                    int ihigher = device_config.DeviceIO.OutChannels[i].HigherBandChannelIndex;
+                    if (ihigher == -1)
                         highest_band = 1;
                     else
-                        if ((device_config.DeviceIO.OutChannels[ilower].ChannelType == 43) ||
-                                (device_config.DeviceIO.OutChannels[ilower].ChannelType == 51) ||
-                                (device_config.DeviceIO.OutChannels[ilower].ChannelType == 75) ||
-                                (device_config.DeviceIO.OutChannels[ilower].ChannelType == 83))
+                        if ((device_config.DeviceIO.OutChannels[ihigher].ChannelType == 43) ||
+                                (device_config.DeviceIO.OutChannels[ihigher].ChannelType == 51) ||
+                                (device_config.DeviceIO.OutChannels[ihigher].ChannelType == 75) ||
+                                (device_config.DeviceIO.OutChannels[ihigher].ChannelType == 83))
                             highest_band = 1;
                 }
                 // The same settings object feeds both ChannelXo rows, so rows 0 and 1 start

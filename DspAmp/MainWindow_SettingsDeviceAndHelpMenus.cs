@@ -371,29 +371,29 @@ namespace DspAmp
                         {
                             if (!is_bootloader_temporary_needed)
                             {
-                                WndMessageBox wnd_ = new WndMessageBox(this, langpack.GetItem("08", "01"), langpack.GetItem("08", "0101"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, true);
-                                wnd_.ShowDialog();
+                                WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "01"), langpack.GetItem("08", "0101"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, true);
+                                msgbox.ShowDialog();
                                 // After a successful update the main window closes on both
                                 // branches. Only the message text differs.
                                 Close();
                             }
                             else
                             {
-                                WndMessageBox wnd_ = new WndMessageBox(this, langpack.GetItem("08", "01"), langpack.GetItem("08", "0102"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, true);
-                                wnd_.ShowDialog();
+                                WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "01"), langpack.GetItem("08", "0102"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, true);
+                                msgbox.ShowDialog();
                                 Close();
                             }
                         }
                         else
                         {
-                            WndMessageBox wnd_ = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0301"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
-                            wnd_.ShowDialog();
+                            WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0301"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
+                            msgbox.ShowDialog();
                         }
                     }
                     else
                     {
-                        WndMessageBox wnd_ = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0302"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, true);
-                        wnd_.ShowDialog();
+                        WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "03"), langpack.GetItem("08", "0302"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, true);
+                        msgbox.ShowDialog();
                     }
                 }
                 StartPing();
@@ -679,8 +679,8 @@ namespace DspAmp
             else
             {
                 wnd.GetDiagnostics();
-                WndMessageBox wnd1 = new WndMessageBox(this, langpack.GetItem("08", "06"), langpack.GetItem("08", "0601"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, false);
-                wnd1.ShowDialog();
+                WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "06"), langpack.GetItem("08", "0601"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_SUCCESS, false);
+                msgbox.ShowDialog();
             }
         }
 
