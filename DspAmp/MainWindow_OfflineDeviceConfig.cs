@@ -544,8 +544,8 @@ namespace DspAmp
                 FilterSettingsCtrl.ReferenceFilterSettings.CalculateParameters(referenceFilterSettings.FilterType, referenceFilterSettings.FilterModel, referenceFilterSettings.LpFc,
                     referenceFilterSettings.LpSl, referenceFilterSettings.HpFc, referenceFilterSettings.HpSl, false, out lp_params_float, out hp_params_float);
                 // Entries 0, 1, 3 and 4 are converted with the format arguments (1, 31), while
-                // entries 2 and 5 use (0, 32). The same pattern applies to the high-pass set at
-                // 482. Keep each position paired with its own arguments when editing, because
+                // entries 2 and 5 use (0, 32). The same pattern applies to the high-pass set
+                // below. Keep each position paired with its own arguments when editing, because
                 // CalculateParameters fills the arrays in this fixed order of six.
                 device_config.ChannelXo[0, i].LpParams[0] = Utils.Float2UInt_32(1, 31, lp_params_float[0]);
                 device_config.ChannelXo[0, i].LpParams[1] = Utils.Float2UInt_32(1, 31, lp_params_float[1]);
