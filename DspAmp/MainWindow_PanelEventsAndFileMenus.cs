@@ -464,7 +464,7 @@ namespace DspAmp
         {
             int status;
             string config_code;
-            string data=string.Empty;
+            string serial=string.Empty;
 
             switch (device_config.DeviceModel)
             {
@@ -489,11 +489,11 @@ namespace DspAmp
             Message.MsgReadSerialNumber(out sn);
 
 			if(sn != null)
-	            data = System.Text.Encoding.UTF8.GetString(sn);
+	            serial = System.Text.Encoding.UTF8.GetString(sn);
 			else
-				data = String.Empty;
+				serial = String.Empty;
             
-            status = WebClient.GetSetupFiles(config_code, data);
+            status = WebClient.GetSetupFiles(config_code, serial);
             if (status != 0)
             {
                 WndMessageBox msgbox = new WndMessageBox(this, langpack.GetItem("08", "07"), langpack.GetItem("08", "0701"), langpack.GetItem("99", "9901"), WND_MESSAGE_TYPE.WND_MESSAGE_ERROR, false);
