@@ -506,9 +506,7 @@ namespace DspAmp
                     {
                         if (this.wiz.CurrentPage == 3)
                         {
-                            int src = e.MsgId;
-
-                            switch (src)
+                            switch (e.MsgId)
                             {
                                 case 0:  //start capturing of 8 response curves
                                     {
