@@ -575,7 +575,7 @@ namespace DspAmp
                 {
                     usbdev.WR_PACKET[0] = 0x92;
                     usbdev.WR_PACKET[1] = 0x00;
-                    usbdev.WR_PACKET[2] = (byte)stat;
+                    usbdev.WR_PACKET[2] = stat;
                     for (int i = 3; i < usbdev.WR_PACKET.Length; i++)
                         usbdev.WR_PACKET[i] = 0xff;
                     usbdev.WriteRequest(true);

@@ -28,8 +28,8 @@ namespace DspAmp
             double o1 =1;
             double o2 = 0;
 
-            b.GradientStops.Add(new GradientStop(c1, Convert.ToDouble(o1)));
-            b.GradientStops.Add(new GradientStop(c2, Convert.ToDouble(o2)));
+            b.GradientStops.Add(new GradientStop(c1, o1));
+            b.GradientStops.Add(new GradientStop(c2, o2));
             
             b.StartPoint = new System.Windows.Point(0.5, 0);
             b.EndPoint = new System.Windows.Point(0.5, 1);

@@ -296,7 +296,7 @@ namespace DspAmp
                         // In this code, byte 1 is 0x00 in packets that carry settings to the unit
                         // and 0xFF in read requests and in the 0xA5 and 0xA6 handshakes.
                         usbdev.WR_PACKET[1] = 0x00;
-                        usbdev.WR_PACKET[2] = (byte)devcon.ExternalAmplifiers;
+                        usbdev.WR_PACKET[2] = devcon.ExternalAmplifiers;
                         for (i = 3; i < usbdev.PACKET_SIZE; i++)
                             usbdev.WR_PACKET[i] = 0xFF;
 
@@ -316,7 +316,7 @@ namespace DspAmp
                             // 0x84 and 0x85. These two packets add nothing to progress.
                             usbdev.WR_PACKET[0] = 0x7A;
                             usbdev.WR_PACKET[1] = 0x00;
-                            usbdev.WR_PACKET[2] = (byte)devcon.Source;
+                            usbdev.WR_PACKET[2] = devcon.Source;
                             for (i = 3; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
 
@@ -329,7 +329,7 @@ namespace DspAmp
                         {
                             usbdev.WR_PACKET[0] = 0x7D;
                             usbdev.WR_PACKET[1] = 0x00;
-                            usbdev.WR_PACKET[2] = (byte)devcon.Preset;
+                            usbdev.WR_PACKET[2] = devcon.Preset;
                             for (i = 3; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
 
@@ -344,12 +344,12 @@ namespace DspAmp
                             usbdev.WR_PACKET[1] = 0x00;
                             // Six input channel types go in bytes 2 to 7 and the aux flag in byte
                             // 8, in InChannels order 0 to 5.
-                            usbdev.WR_PACKET[2] = (byte)devcon.DeviceIO.InChannels[0].ChannelType;
-                            usbdev.WR_PACKET[3] = (byte)devcon.DeviceIO.InChannels[1].ChannelType;
-                            usbdev.WR_PACKET[4] = (byte)devcon.DeviceIO.InChannels[2].ChannelType;
-                            usbdev.WR_PACKET[5] = (byte)devcon.DeviceIO.InChannels[3].ChannelType;
-                            usbdev.WR_PACKET[6] = (byte)devcon.DeviceIO.InChannels[4].ChannelType;
-                            usbdev.WR_PACKET[7] = (byte)devcon.DeviceIO.InChannels[5].ChannelType;
+                            usbdev.WR_PACKET[2] = devcon.DeviceIO.InChannels[0].ChannelType;
+                            usbdev.WR_PACKET[3] = devcon.DeviceIO.InChannels[1].ChannelType;
+                            usbdev.WR_PACKET[4] = devcon.DeviceIO.InChannels[2].ChannelType;
+                            usbdev.WR_PACKET[5] = devcon.DeviceIO.InChannels[3].ChannelType;
+                            usbdev.WR_PACKET[6] = devcon.DeviceIO.InChannels[4].ChannelType;
+                            usbdev.WR_PACKET[7] = devcon.DeviceIO.InChannels[5].ChannelType;
                             usbdev.WR_PACKET[8] = Convert.ToByte(devcon.DeviceIO.AuxInputEnable);
                             for (i = 9; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
@@ -374,8 +374,8 @@ namespace DspAmp
                         {
                             usbdev.WR_PACKET[2] = (byte)i;
                             usbdev.WR_PACKET[3] = (byte)devcon.DeviceIO.OutChannels[i].ChannelIndex;
-                            usbdev.WR_PACKET[4] = (byte)devcon.DeviceIO.OutChannels[i].ChannelType;
-                            usbdev.WR_PACKET[5] = (byte)devcon.DeviceIO.OutChannels[i].LoudspeakerType;
+                            usbdev.WR_PACKET[4] = devcon.DeviceIO.OutChannels[i].ChannelType;
+                            usbdev.WR_PACKET[5] = devcon.DeviceIO.OutChannels[i].LoudspeakerType;
                             // Signed fields are cast to byte, so -1 goes out as 0xFF. The read
                             // path turns 0xFF back into -1 through sbyte.
                             usbdev.WR_PACKET[6] = (byte)devcon.DeviceIO.OutChannels[i].CanBridge;
@@ -441,7 +441,7 @@ namespace DspAmp
                             for (i = 0; i < 6; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)i;
-                                usbdev.WR_PACKET[3] = (byte)devcon.Sensitivity[i];
+                                usbdev.WR_PACKET[3] = devcon.Sensitivity[i];
                                 for (j = 4; j < usbdev.PACKET_SIZE; j++)
                                     usbdev.WR_PACKET[j] = 0xFF;
 
@@ -474,17 +474,17 @@ namespace DspAmp
                                     // fit in the four low bits.
                                     usbdev.WR_PACKET[3] = (byte)((devcon.EqBypass[i] << 4) | (byte)i);
                                     cCnt = 0;
-                                    uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P1;
+                                    uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P1;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b3;
-                                    uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P2;
+                                    uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P2;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b3;
-                                    uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P3;
+                                    uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P3;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
@@ -494,17 +494,17 @@ namespace DspAmp
                                     // 7 and 9. The k loop starts two past the half's first filter.
                                     for (k = ulCnt + 2; k < 10; k = k + 2)
                                     {
-                                        uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P1;
+                                        uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[k].P1;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b3;
-                                        uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P2;
+                                        uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[k].P2;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b3;
-                                        uval.uval = devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P3;
+                                        uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[k].P3;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b1;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b2;
@@ -540,7 +540,7 @@ namespace DspAmp
                                     usbdev.WR_PACKET[2] = (byte)ulCnt;
                                     // Unlike 0x73, the EQ pinpoint packet has the half, preset and
                                     // channel in separate bytes 2, 3 and 4.
-                                    usbdev.WR_PACKET[3] = (byte)(int)cPreset;
+                                    usbdev.WR_PACKET[3] = (byte)cPreset;
                                     usbdev.WR_PACKET[4] = (byte)i;
                                     cCnt = 0;
                                     for (j = 0; j < 5; j++)
@@ -548,24 +548,24 @@ namespace DspAmp
                                         // Position X and Y are narrowed from double to float
                                         // before sending. Digits beyond float precision are lost
                                         // on the device.
-                                        uval.fval = (float)devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Position.X;
+                                        uval.fval = (float)devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Position.X;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b0;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b1;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b2;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b3;
-                                        uval.fval = (float)devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Position.Y;
+                                        uval.fval = (float)devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Position.Y;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b0;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b1;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b2;
                                         usbdev.WR_PACKET[5 + cCnt++] = uval.b3;
-                                        usbdev.WR_PACKET[5 + cCnt++] = devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Bandwidth;
-                                        usbdev.WR_PACKET[5 + cCnt++] = (byte)devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].PinpointType;
+                                        usbdev.WR_PACKET[5 + cCnt++] = devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Bandwidth;
+                                        usbdev.WR_PACKET[5 + cCnt++] = (byte)devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].PinpointType;
                                     }
                                     // EQLinkLR travels only in the second half's packet, once per
                                     // channel and preset.
                                     if (ulCnt == 1)
                                     {
-                                        usbdev.WR_PACKET[5 + cCnt++] = (byte)devcon.ChannelEq[(int)(byte)cPreset, i].EQLinkLR;
+                                        usbdev.WR_PACKET[5 + cCnt++] = (byte)devcon.ChannelEq[(int)cPreset, i].EQLinkLR;
                                     }
                                     // Five pinpoints of 10 bytes each fill indices 5 to 54. In the
                                     // second half, EQLinkLR takes index 55, so padding starts one
@@ -593,7 +593,7 @@ namespace DspAmp
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                usbdev.WR_PACKET[2] = (byte)(int)cPreset;
+                                usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
                                 cCnt = 4;
                                 // Packet layout: type, model, LP frequency, LP slope, HP
@@ -690,7 +690,7 @@ namespace DspAmp
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                usbdev.WR_PACKET[2] = (byte)(int)cPreset;
+                                usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
                                 cCnt = 4;
                                 // In the default unchecked context, the cast to ushort keeps the
@@ -733,7 +733,7 @@ namespace DspAmp
                         // One packet per preset, carrying a single reference position byte each.
                         foreach (Defines.PRESETS cPreset in presets_test)
                         {
-                            usbdev.WR_PACKET[2] = (byte)(int)cPreset;
+                            usbdev.WR_PACKET[2] = (byte)cPreset;
                             usbdev.WR_PACKET[3] = devcon.DelayReferencePosition[(int)cPreset];
                             for (i = 4; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
@@ -761,17 +761,17 @@ namespace DspAmp
                                     usbdev.WR_PACKET[2] = (byte)ulCnt;
                                     usbdev.WR_PACKET[3] = (byte)i;
                                     cCnt = 4;
-                                    uval.uval = devcon.FrontDeeq[i].Filters[(int)ulCnt].P1;
+                                    uval.uval = devcon.FrontDeeq[i].Filters[ulCnt].P1;
                                     usbdev.WR_PACKET[cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[cCnt++] = uval.b2;
                                     usbdev.WR_PACKET[cCnt++] = uval.b3;
-                                    uval.uval = devcon.FrontDeeq[i].Filters[(int)ulCnt].P2;
+                                    uval.uval = devcon.FrontDeeq[i].Filters[ulCnt].P2;
                                     usbdev.WR_PACKET[cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[cCnt++] = uval.b2;
                                     usbdev.WR_PACKET[cCnt++] = uval.b3;
-                                    uval.uval = devcon.FrontDeeq[i].Filters[(int)ulCnt].P3;
+                                    uval.uval = devcon.FrontDeeq[i].Filters[ulCnt].P3;
                                     usbdev.WR_PACKET[cCnt++] = uval.b0;
                                     usbdev.WR_PACKET[cCnt++] = uval.b1;
                                     usbdev.WR_PACKET[cCnt++] = uval.b2;
@@ -844,7 +844,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[ulCnt++] = uval.b2;
                         usbdev.WR_PACKET[ulCnt++] = uval.b3;
                         // Bandwidth and type take one byte each, closing each 10-byte pinpoint.
-                        usbdev.WR_PACKET[ulCnt++] = (byte)devcon.ChannelBb.Pinpoints[0].Bandwidth;
+                        usbdev.WR_PACKET[ulCnt++] = devcon.ChannelBb.Pinpoints[0].Bandwidth;
                         usbdev.WR_PACKET[ulCnt++] = (byte)devcon.ChannelBb.Pinpoints[0].PinpointType;
 
                         uval.uval = devcon.ChannelBb.Filters[1].P1;
@@ -873,7 +873,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[ulCnt++] = uval.b1;
                         usbdev.WR_PACKET[ulCnt++] = uval.b2;
                         usbdev.WR_PACKET[ulCnt++] = uval.b3;
-                        usbdev.WR_PACKET[ulCnt++] = (byte)devcon.ChannelBb.Pinpoints[1].Bandwidth;
+                        usbdev.WR_PACKET[ulCnt++] = devcon.ChannelBb.Pinpoints[1].Bandwidth;
                         usbdev.WR_PACKET[ulCnt++] = (byte)devcon.ChannelBb.Pinpoints[1].PinpointType;
                         for (k = ulCnt; k < usbdev.PACKET_SIZE; k++)
                             usbdev.WR_PACKET[k] = 0xFF;
@@ -890,7 +890,7 @@ namespace DspAmp
                         //-- 写控制模式
                         usbdev.WR_PACKET[0] = 0x5D;
                         usbdev.WR_PACKET[1] = 0x00;
-                        usbdev.WR_PACKET[2] = (byte)devcon.WorkingMode;
+                        usbdev.WR_PACKET[2] = devcon.WorkingMode;
                         for (i = 3; i < usbdev.PACKET_SIZE; i++)
                             usbdev.WR_PACKET[i] = 0xFF;
                         usbdev.WriteRequest(true);
@@ -904,7 +904,7 @@ namespace DspAmp
 
                         usbdev.WR_PACKET[0] = 0x81;
                         usbdev.WR_PACKET[1] = 0x00;
-                        usbdev.WR_PACKET[2] = (byte)devcon.BassBoostStatus;
+                        usbdev.WR_PACKET[2] = devcon.BassBoostStatus;
                         for (i = 3; i < usbdev.PACKET_SIZE; i++)
                             usbdev.WR_PACKET[i] = 0xFF;
                         usbdev.WriteRequest(true);
@@ -920,7 +920,7 @@ namespace DspAmp
                         {
                             usbdev.WR_PACKET[0] = 0x92;
                             usbdev.WR_PACKET[1] = 0x00;
-                            usbdev.WR_PACKET[2] = (byte)devcon.FlattenerStatus;
+                            usbdev.WR_PACKET[2] = devcon.FlattenerStatus;
                             for (i = 3; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
                             usbdev.WriteRequest(true);
@@ -937,19 +937,19 @@ namespace DspAmp
                         {
                             usbdev.WR_PACKET[0] = 0xC6;
                             usbdev.WR_PACKET[1] = 0x00;
-                            usbdev.WR_PACKET[2] = (byte)devcon.rem_in_enable;
-                            usbdev.WR_PACKET[3] = (byte)devcon.spk_in_enable;
-                            usbdev.WR_PACKET[4] = (byte)devcon.sig_in_enable;
-                            usbdev.WR_PACKET[5] = (byte)devcon.opt_in_enable;
-                            usbdev.WR_PACKET[6] = (byte)devcon.opt_in_drive_aux;
-                            usbdev.WR_PACKET[7] = (byte)devcon.rem_out_time;
-                            usbdev.WR_PACKET[8] = (byte)devcon.mute_time;
-                            usbdev.WR_PACKET[9] = (byte)devcon.wake_time;
-                            usbdev.WR_PACKET[10] = (byte)devcon.sleep_time;
-                            usbdev.WR_PACKET[11] = (byte)devcon.master_priority;
-                            usbdev.WR_PACKET[12] = (byte)devcon.preferential_presets[0];
-                            usbdev.WR_PACKET[13] = (byte)devcon.preferential_presets[1];
-                            usbdev.WR_PACKET[14] = (byte)devcon.preferential_presets[2];
+                            usbdev.WR_PACKET[2] = devcon.rem_in_enable;
+                            usbdev.WR_PACKET[3] = devcon.spk_in_enable;
+                            usbdev.WR_PACKET[4] = devcon.sig_in_enable;
+                            usbdev.WR_PACKET[5] = devcon.opt_in_enable;
+                            usbdev.WR_PACKET[6] = devcon.opt_in_drive_aux;
+                            usbdev.WR_PACKET[7] = devcon.rem_out_time;
+                            usbdev.WR_PACKET[8] = devcon.mute_time;
+                            usbdev.WR_PACKET[9] = devcon.wake_time;
+                            usbdev.WR_PACKET[10] = devcon.sleep_time;
+                            usbdev.WR_PACKET[11] = devcon.master_priority;
+                            usbdev.WR_PACKET[12] = devcon.preferential_presets[0];
+                            usbdev.WR_PACKET[13] = devcon.preferential_presets[1];
+                            usbdev.WR_PACKET[14] = devcon.preferential_presets[2];
                             for (i = 15; i < usbdev.PACKET_SIZE; i++)
                                 usbdev.WR_PACKET[i] = 0xFF;
                             usbdev.WriteRequest(true);
@@ -964,7 +964,7 @@ namespace DspAmp
                         //-- 写通道电流监控参数
                         usbdev.WR_PACKET[0] = 0xC7;
                         usbdev.WR_PACKET[1] = 0x00;
-                        usbdev.WR_PACKET[2] = (byte)devcon.curr_control_enable;
+                        usbdev.WR_PACKET[2] = devcon.curr_control_enable;
                         // 16-bit values go out with b0 at the lower index. Wider values keep only
                         // their low 16 bits.
                         uval16.uval = (ushort)devcon.curr_average_time;
@@ -973,7 +973,7 @@ namespace DspAmp
                         uval16.uval = (ushort)devcon.curr_current_threshold;
                         usbdev.WR_PACKET[5] = uval16.b0;
                         usbdev.WR_PACKET[6] = uval16.b1;
-                        usbdev.WR_PACKET[7] = (byte)devcon.volt_control_enable;
+                        usbdev.WR_PACKET[7] = devcon.volt_control_enable;
                         uval16.uval = (ushort)devcon.volt_average_time;
                         usbdev.WR_PACKET[8] = uval16.b0;
                         usbdev.WR_PACKET[9] = uval16.b1;
@@ -1260,7 +1260,7 @@ namespace DspAmp
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
-                                    usbdev.WR_PACKET[2] = (byte)((int)ulCnt << 4 | (byte)cPreset);
+                                    usbdev.WR_PACKET[2] = (byte)(ulCnt << 4 | (byte)cPreset);
                                     usbdev.WR_PACKET[3] = (byte)i;        //请求通道
                                     for (j = 4; j < usbdev.PACKET_SIZE; j++)
                                         usbdev.WR_PACKET[j] = 0xFF;
@@ -1274,18 +1274,18 @@ namespace DspAmp
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P1 = uval.uval;
+                                    devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P1 = uval.uval;
                                     uval.b0 = usbdev.RD_PACKET[cCnt++];
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P2 = uval.uval;
+                                    devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P2 = uval.uval;
                                     uval.b0 = usbdev.RD_PACKET[cCnt++];
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].P3 = uval.uval;
-                                    devcon.ChannelEq[(int)(byte)cPreset, i].Filters[(int)ulCnt].Type = (int)ulCnt + 1;
+                                    devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].P3 = uval.uval;
+                                    devcon.ChannelEq[(int)cPreset, i].Filters[ulCnt].Type = ulCnt + 1;
                                     // Filters 0 and 1, the first filter of each half, are given
                                     // Type 1 and 2. Every other filter is given Type 0. Code that
                                     // looks at Type after a read sees only these two values as
@@ -1296,18 +1296,18 @@ namespace DspAmp
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
                                         uval.b2 = usbdev.RD_PACKET[cCnt++];
                                         uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P1 = uval.uval;
+                                        devcon.ChannelEq[(int)cPreset, i].Filters[k].P1 = uval.uval;
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
                                         uval.b2 = usbdev.RD_PACKET[cCnt++];
                                         uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P2 = uval.uval;
+                                        devcon.ChannelEq[(int)cPreset, i].Filters[k].P2 = uval.uval;
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
                                         uval.b2 = usbdev.RD_PACKET[cCnt++];
                                         uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].P3 = uval.uval;
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Filters[k].Type = 0;
+                                        devcon.ChannelEq[(int)cPreset, i].Filters[k].P3 = uval.uval;
+                                        devcon.ChannelEq[(int)cPreset, i].Filters[k].Type = 0;
                                     }
 
                                     lock (threadlock)
@@ -1330,7 +1330,7 @@ namespace DspAmp
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
                                     usbdev.WR_PACKET[2] = (byte)ulCnt;
-                                    usbdev.WR_PACKET[3] = (byte)(int)cPreset;
+                                    usbdev.WR_PACKET[3] = (byte)cPreset;
                                     usbdev.WR_PACKET[4] = (byte)i;
                                     for (j = 5; j < usbdev.PACKET_SIZE; j++)
                                         usbdev.WR_PACKET[j] = 0xFF;
@@ -1348,18 +1348,18 @@ namespace DspAmp
                                         // Pinpoint coordinates travel as 4-byte floats, so a value
                                         // that round-trips through the unit keeps only float
                                         // precision, even though Position holds doubles.
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Position.X = (double)uval.fval;
+                                        devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Position.X = (double)uval.fval;
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
                                         uval.b2 = usbdev.RD_PACKET[cCnt++];
                                         uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Position.Y = (double)uval.fval;
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].Bandwidth = usbdev.RD_PACKET[cCnt++];
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].Pinpoints[((int)ulCnt * 5) + j].PinpointType = (sbyte)usbdev.RD_PACKET[cCnt++];
+                                        devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Position.Y = (double)uval.fval;
+                                        devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].Bandwidth = usbdev.RD_PACKET[cCnt++];
+                                        devcon.ChannelEq[(int)cPreset, i].Pinpoints[(ulCnt * 5) + j].PinpointType = (sbyte)usbdev.RD_PACKET[cCnt++];
                                     }
                                     if (ulCnt == 1)
                                     {
-                                        devcon.ChannelEq[(int)(byte)cPreset, i].EQLinkLR = (sbyte)usbdev.RD_PACKET[cCnt++];
+                                        devcon.ChannelEq[(int)cPreset, i].EQLinkLR = (sbyte)usbdev.RD_PACKET[cCnt++];
                                     }
                                     lock (threadlock)
                                     {
@@ -1378,7 +1378,7 @@ namespace DspAmp
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                usbdev.WR_PACKET[2] = (byte)(int)cPreset;
+                                usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;        //请求通道
                                 for (j = 4; j < usbdev.PACKET_SIZE; j++)
                                     usbdev.WR_PACKET[j] = 0xFF;
@@ -1430,7 +1430,7 @@ namespace DspAmp
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                usbdev.WR_PACKET[2] = (byte)(int)cPreset;
+                                usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
                                 for (j = 4; j < usbdev.PACKET_SIZE; j++)
                                     usbdev.WR_PACKET[j] = 0xFF;
@@ -1502,18 +1502,18 @@ namespace DspAmp
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.FrontDeeq[i].Filters[(int)ulCnt].P1 = uval.uval;
+                                    devcon.FrontDeeq[i].Filters[ulCnt].P1 = uval.uval;
                                     uval.b0 = usbdev.RD_PACKET[cCnt++];
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.FrontDeeq[i].Filters[(int)ulCnt].P2 = uval.uval;
+                                    devcon.FrontDeeq[i].Filters[ulCnt].P2 = uval.uval;
                                     uval.b0 = usbdev.RD_PACKET[cCnt++];
                                     uval.b1 = usbdev.RD_PACKET[cCnt++];
                                     uval.b2 = usbdev.RD_PACKET[cCnt++];
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
-                                    devcon.FrontDeeq[i].Filters[(int)ulCnt].P3 = uval.uval;
-                                    devcon.FrontDeeq[i].Filters[(int)ulCnt].Type = (int)ulCnt + 1;
+                                    devcon.FrontDeeq[i].Filters[ulCnt].P3 = uval.uval;
+                                    devcon.FrontDeeq[i].Filters[ulCnt].Type = ulCnt + 1;
                                     for (k = ulCnt + 2; k < 8; k = k + 2)
                                     {
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
@@ -1706,7 +1706,7 @@ namespace DspAmp
                                     devcon.HardwarePresets[i].PresetName = System.Text.Encoding.UTF8.GetString(temp).TrimEnd('\0', ' ', '\n');
                                     // Slots are numbered 1 to 7 on the device, so PresetIndex is
                                     // the loop index plus one, matching the request byte.
-                                    devcon.HardwarePresets[i].PresetIndex = (int)(i + 1);
+                                    devcon.HardwarePresets[i].PresetIndex = i + 1;
                                 }
                                 else
                                 {
@@ -1766,21 +1766,21 @@ namespace DspAmp
                         devcon.curr_control_enable = usbdev.RD_PACKET[1];
                         uval16.b0 = usbdev.RD_PACKET[i++];
                         uval16.b1 = usbdev.RD_PACKET[i++];
-                        devcon.curr_average_time = (ushort)uval16.uval;
+                        devcon.curr_average_time = uval16.uval;
                         uval16.b0 = usbdev.RD_PACKET[i++];
                         uval16.b1 = usbdev.RD_PACKET[i++];
-                        devcon.curr_current_threshold = (ushort)uval16.uval;
+                        devcon.curr_current_threshold = uval16.uval;
 
                         devcon.volt_control_enable = usbdev.RD_PACKET[i++];
                         uval16.b0 = usbdev.RD_PACKET[i++];
                         uval16.b1 = usbdev.RD_PACKET[i++];
-                        devcon.volt_average_time = (ushort)uval16.uval;
+                        devcon.volt_average_time = uval16.uval;
                         uval16.b0 = usbdev.RD_PACKET[i++];
                         uval16.b1 = usbdev.RD_PACKET[i++];
-                        devcon.volt_current_threshold = (ushort)uval16.uval;
+                        devcon.volt_current_threshold = uval16.uval;
                         uval16.b0 = usbdev.RD_PACKET[i++];
                         uval16.b1 = usbdev.RD_PACKET[i++];
-                        devcon.volt_voltage_threshold = (ushort)uval16.uval;
+                        devcon.volt_voltage_threshold = uval16.uval;
 
                         lock (threadlock)
                         {
