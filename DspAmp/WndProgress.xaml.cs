@@ -262,7 +262,7 @@ namespace DspAmp
                     Defines.WORD32 uval = new Defines.WORD32();
                     Defines.WORD16 uval16 = new Defines.WORD16();
                     byte cCnt;
-                    Defines.PRESETS[] presets_test = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
+                    Defines.PRESETS[] presets = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
 
                     // Any exception ends the packet sequence. The job returns without setting
                     // done_event, so progress stays wherever it stopped and the status checker
@@ -407,7 +407,7 @@ namespace DspAmp
                         // single level float.
                         for (i = 0; i < 9; i++)
                         {
-                            foreach (Defines.PRESETS cPreset in presets_test)
+                            foreach (Defines.PRESETS cPreset in presets)
                             {
                                 usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
@@ -461,7 +461,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
                         for (i = 0; i < 9; i++)
                         {
-                            foreach (Defines.PRESETS cPreset in presets_test)
+                            foreach (Defines.PRESETS cPreset in presets)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -533,7 +533,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
                         for (i = 0; i < 9; i++)
                         {
-                            foreach (Defines.PRESETS cPreset in presets_test)
+                            foreach (Defines.PRESETS cPreset in presets)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -589,7 +589,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
                         // XO and delay packets loop over presets first and channels second, the
                         // opposite nesting of the EQ sections. Each sends 2 × 9 = 18 packets.
-                        foreach (Defines.PRESETS cPreset in presets_test)
+                        foreach (Defines.PRESETS cPreset in presets)
                         {
                             for (i = 0; i < 9; i++)
                             {
@@ -686,7 +686,7 @@ namespace DspAmp
                         //-- 写延时相关参数
                         usbdev.WR_PACKET[0] = 0x75;
                         usbdev.WR_PACKET[1] = 0x00;
-                        foreach (Defines.PRESETS cPreset in presets_test)
+                        foreach (Defines.PRESETS cPreset in presets)
                         {
                             for (i = 0; i < 9; i++)
                             {
@@ -731,7 +731,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
 
                         // One packet per preset, carrying a single reference position byte each.
-                        foreach (Defines.PRESETS cPreset in presets_test)
+                        foreach (Defines.PRESETS cPreset in presets)
                         {
                             usbdev.WR_PACKET[2] = (byte)cPreset;
                             usbdev.WR_PACKET[3] = devcon.DelayReferencePosition[(int)cPreset];
@@ -1046,7 +1046,7 @@ namespace DspAmp
                     Defines.WORD32 uval = new Defines.WORD32();
                     Defines.WORD16 uval16 = new Defines.WORD16();
                     byte cCnt;
-                    Defines.PRESETS[] presets_test = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
+                    Defines.PRESETS[] presets = new Defines.PRESETS[2] { Defines.PRESETS.PRE, Defines.PRESETS.POST };
 
                     // Any exception ends the read. done_event is not set, progress stays short of
                     // maximum, and the status checker closes the window as failed, so the caller
@@ -1256,7 +1256,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0xFF;
                         for (i = 0; i < 9; i++)
                         {
-                            foreach (Defines.PRESETS cPreset in presets_test)
+                            foreach (Defines.PRESETS cPreset in presets)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -1325,7 +1325,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0xFF;
                         for (i = 0; i < 9; i++)
                         {
-                            foreach (Defines.PRESETS cPreset in presets_test)
+                            foreach (Defines.PRESETS cPreset in presets)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -1374,7 +1374,7 @@ namespace DspAmp
                         //-- 读XO滤波相关参数
                         usbdev.WR_PACKET[0] = 0x74;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        foreach (Defines.PRESETS cPreset in presets_test)
+                        foreach (Defines.PRESETS cPreset in presets)
                         {
                             for (i = 0; i < 9; i++)
                             {
@@ -1426,7 +1426,7 @@ namespace DspAmp
                         //-- 读延时相关参数
                         usbdev.WR_PACKET[0] = 0x75;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        foreach (Defines.PRESETS cPreset in presets_test)
+                        foreach (Defines.PRESETS cPreset in presets)
                         {
                             for (i = 0; i < 9; i++)
                             {
