@@ -73,10 +73,10 @@ namespace DspAmp
 
                     case '1':
                         res = 1;
-                        string s2 = BaseAddr + "r=login";
+                        string loginUrl = BaseAddr + "r=login";
                         try
                         {
-                            System.Diagnostics.Process.Start(s2);
+                            System.Diagnostics.Process.Start(loginUrl);
                         }
                         catch
                         {
@@ -178,10 +178,10 @@ namespace DspAmp
         /// <returns>0 - website has been opened, -1 - unable to open website</returns>
         public static int RegisterProduct(string model, string serial)
         {
-            string s2 = BaseAddr + "r=extern/register&model=" + Escape(model) + "&serial=" + Escape(serial);
+            string url = BaseAddr + "r=extern/register&model=" + Escape(model) + "&serial=" + Escape(serial);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
@@ -198,10 +198,10 @@ namespace DspAmp
         /// <returns>0 - link returned, -1 - unable to return a link</returns>
         public static int GetLanguagePack(string model, string lang)
         {
-            string s2 = BaseAddr + "r=extern/language_pack&model=" + Escape(model) + "&lang=" + Escape(lang);
+            string url = BaseAddr + "r=extern/language_pack&model=" + Escape(model) + "&lang=" + Escape(lang);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
@@ -218,10 +218,10 @@ namespace DspAmp
         /// <returns>0 - link returned, -1 - unable to return a link</returns>
         public static int GetSetupFiles(string model, string serial)
         {
-            string s2 = BaseAddr + "r=extern/setup_files&model=" + Escape(model) + "&serial=" + Escape(serial);
+            string url = BaseAddr + "r=extern/setup_files&model=" + Escape(model) + "&serial=" + Escape(serial);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
@@ -237,10 +237,10 @@ namespace DspAmp
         /// <returns>0 - link returned, -1 - unable to return a link</returns>
         public static int OpenTutorial(string model)
         {
-            string s2 = BaseAddr + "r=extern/tutorial&model=" + Escape(model);
+            string url = BaseAddr + "r=extern/tutorial&model=" + Escape(model);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
@@ -257,10 +257,10 @@ namespace DspAmp
         /// <returns>0 - link returned, -1 - unable to return a link</returns>
         public static int OpenManual(string model, string lang)
         {
-            string s2 = BaseAddr + "r=extern/manual&model=" + Escape(model) + "&lang=" + Escape(lang);
+            string url = BaseAddr + "r=extern/manual&model=" + Escape(model) + "&lang=" + Escape(lang);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
@@ -276,10 +276,10 @@ namespace DspAmp
         /// <returns>0 - help opened, -1 - unable to open a link</returns>
         public static int OpenHelp(string model, string lang, string index)
         {
-            string s2 = BaseAddr + "r=extern/help&model=" + Escape(model) + "&lang=" + Escape(lang) + "&index=" + Escape(index);
+            string url = BaseAddr + "r=extern/help&model=" + Escape(model) + "&lang=" + Escape(lang) + "&index=" + Escape(index);
             try
             {
-                System.Diagnostics.Process.Start(s2);
+                System.Diagnostics.Process.Start(url);
             }
             catch
             {
