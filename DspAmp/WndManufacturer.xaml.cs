@@ -244,15 +244,15 @@ namespace DspAmp {
 
       // The device always receives exactly 14 bytes. ASCII letters and digits take one byte each
       // in UTF-8, so 14 characters fill the buffer exactly.
-      byte[] num = new byte[14];
+      byte[] serial = new byte[14];
       string s = NewSerialId.Text;
 
       // This re-checks only the character set. A shorter text makes GetBytes throw for the fixed
       // count of 14, and that lands in the catch.
       if (Regex.IsMatch(s, "^[a-zA-Z0-9]+$") == true) {
         try {
-          ASCIIEncoding.UTF8.GetBytes(NewSerialId.Text, 0, 14, num, 0);
-          Message.MsgWriteSerialNumber(num);
+          ASCIIEncoding.UTF8.GetBytes(NewSerialId.Text, 0, 14, serial, 0);
+          Message.MsgWriteSerialNumber(serial);
         }
         catch {
           // The marker contains spaces and asterisks, so it fails the regex and the TextChanged
@@ -272,14 +272,14 @@ namespace DspAmp {
     private void CreateLangPackFromXml_Click(object sender, RoutedEventArgs e) {
 
       LanguagePack lp;
-      System.Windows.Forms.OpenFileDialog UserControl = new System.Windows.Forms.OpenFileDialog();
+      System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
 
-      UserControl.Filter = "XML files (*.xml)|*.xml";
-      UserControl.FilterIndex = 0;
+      openFileDialog.Filter = "XML files (*.xml)|*.xml";
+      openFileDialog.FilterIndex = 0;
       // Puts the process working directory back after the dialog changes folders.
-      UserControl.RestoreDirectory = true;
-      if (UserControl.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-        lp = LanguageHandler.CreateLanguagePackFromXML(UserControl.FileName);
+      openFileDialog.RestoreDirectory = true;
+      if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+        lp = LanguageHandler.CreateLanguagePackFromXML(openFileDialog.FileName);
         // A null pack means the XML could not be turned into a pack. Nothing is written and no
         // message is shown.
         if (lp != null) {
@@ -314,8 +314,8 @@ namespace DspAmp {
         // The text is parsed as Int16, so more than 32767 throws and the catch disables the
         // button. 0x10..0x30 is 16..48: "20" or "0020" enables it, while "15" or "49" does not.
         if (Regex.IsMatch(((TextBox)e.Source).Text, "^[0-9]+$") == true) {
-          Int16 i = Convert.ToInt16(((TextBox)e.Source).Text);
-          if (i >= 0x10 && i <= 0x30) {
+          Int16 cal = Convert.ToInt16(((TextBox)e.Source).Text);
+          if (cal >= 0x10 && cal <= 0x30) {
             WriteCurrentCalibrationValue.IsEnabled = true;
           }
           else {
