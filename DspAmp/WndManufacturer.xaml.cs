@@ -245,11 +245,10 @@ namespace DspAmp {
       // The device always receives exactly 14 bytes. ASCII letters and digits take one byte each
       // in UTF-8, so 14 characters fill the buffer exactly.
       byte[] serial = new byte[14];
-      string s = NewSerialId.Text;
 
       // This re-checks only the character set. A shorter text makes GetBytes throw for the fixed
       // count of 14, and that lands in the catch.
-      if (Regex.IsMatch(s, "^[a-zA-Z0-9]+$") == true) {
+      if (Regex.IsMatch(NewSerialId.Text, "^[a-zA-Z0-9]+$") == true) {
         try {
           ASCIIEncoding.UTF8.GetBytes(NewSerialId.Text, 0, 14, serial, 0);
           Message.MsgWriteSerialNumber(serial);
