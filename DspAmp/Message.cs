@@ -494,7 +494,7 @@ namespace DspAmp
             }
         }
         /// <summary>
-        /// Sends 8 filters for one frequency slot in two pages. Page 0 carries filters 0, 2, 4 and
+        /// Sends the 8 filters of FrontDeeq curve fr in two pages. Page 0 carries filters 0, 2, 4 and
         /// 6, and page 1 carries 1, 3, 5 and 7, with 12 bytes per filter from index 4. Filters must
         /// hold at least 8 entries.
         /// </summary>
