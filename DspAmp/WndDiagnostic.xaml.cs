@@ -128,10 +128,10 @@ namespace DspAmp
             report += "\nPRESET A\n\n";
             // ChannelEq is indexed [preset, channel]: 2 presets, 9 channels and 10 filters per
             // channel. P1 to P3 are printed in hexadecimal.
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelEq[0, ch].EQLinkLR.ToString() + "\n";
-                for (f = 0; f < 10; f++)
+                for (f = 0; f < EQSettings.NUM_FILTERS; f++)
                 {
                     report += "      " + devcon.ChannelEq[0, ch].Filters[f].Type + ", " + devcon.ChannelEq[0, ch].Filters[f].P1.ToString("X") + ", " + devcon.ChannelEq[0, ch].Filters[f].P2.ToString("X") + ", " + devcon.ChannelEq[0, ch].Filters[f].P3.ToString("X") + "\n";
                 }
@@ -139,10 +139,10 @@ namespace DspAmp
             }
 
             report += "\nPRESET B\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelEq[1, ch].EQLinkLR.ToString() + "\n";
-                for (f = 0; f < 10; f++)
+                for (f = 0; f < EQSettings.NUM_FILTERS; f++)
                 {
                     report += "      " + devcon.ChannelEq[1, ch].Filters[f].Type + ", " + devcon.ChannelEq[1, ch].Filters[f].P1.ToString("X") + ", " + devcon.ChannelEq[1, ch].Filters[f].P2.ToString("X") + ", " + devcon.ChannelEq[1, ch].Filters[f].P3.ToString("X") + "\n";
                 }
@@ -160,13 +160,13 @@ namespace DspAmp
 
             report += "STATUS = " + devcon.FlattenerStatus.ToString() + "\n\n";
 
-            for (ch = 0; ch < 8; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_DEEQ_CURVES; ch++)
             {
                 report += "FRONT " + (ch + 1).ToString() + "\n\n";
                 report += "   Frequency   Analysis   Synthesis\n";
                 // Each curve has 61 points, aligned with the shared frequency table DESettings.Fc.
                 // Analysis and synthesis values are rounded to whole numbers by "F0".
-                for (f = 0; f < 61; f++)
+                for (f = 0; f < DESettings.NUM_POINTS; f++)
                 {
                     report += "   " + DESettings.Fc[f].ToString("F0") + ", " + devcon.FrontDeeq[ch].Analysis[f].ToString("F0") + ", " + devcon.FrontDeeq[ch].Synthesis[f].ToString("F0") + "\n";
                 }
@@ -175,7 +175,7 @@ namespace DspAmp
                 report += "   Fc   GdB\n";
                 // The first 8 filters of each curve are listed, with Fc and gain taken from
                 // GetSynthParams rather than read directly from the filter.
-                for (f = 0; f < 8; f++)
+                for (f = 0; f < DESettings.NUM_FILTERS; f++)
                 {
                     double fc, gdB;
                     devcon.FrontDeeq[ch].GetSynthParams(f, out fc, out gdB);
@@ -194,7 +194,7 @@ namespace DspAmp
             report = "........................................\nXO REPORT\n........................................\n";
 
             report += "\nPRESET A\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelXo[0, ch].FilterType + ", " + devcon.ChannelXo[0, ch].FilterModel + ", " + devcon.ChannelXo[0, ch].LpFr + ", " + devcon.ChannelXo[0, ch].LpSl + ", " + devcon.ChannelXo[0, ch].HpFr + ", " + devcon.ChannelXo[0, ch].HpSl + ", " + devcon.ChannelXo[0, ch].InvertPhase + ", " + devcon.ChannelXo[0, ch].XOLinkLR + "\n";
                 report += "   lp " + devcon.ChannelXo[0, ch].LpParams[0].ToString("X") + ", " + devcon.ChannelXo[0, ch].LpParams[1].ToString("X") + ", " + devcon.ChannelXo[0, ch].LpParams[2].ToString("X") + ", " + devcon.ChannelXo[0, ch].LpParams[3].ToString("X") + ", " + devcon.ChannelXo[0, ch].LpParams[4].ToString("X") + ", " + devcon.ChannelXo[0, ch].LpParams[5].ToString("X") + "\n";
@@ -203,7 +203,7 @@ namespace DspAmp
             }
 
             report += "\nPRESET B\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelXo[1, ch].FilterType + ", " + devcon.ChannelXo[1, ch].FilterModel + ", " + devcon.ChannelXo[1, ch].LpFr + ", " + devcon.ChannelXo[1, ch].LpSl + ", " + devcon.ChannelXo[1, ch].HpFr + ", " + devcon.ChannelXo[1, ch].HpSl + ", " + devcon.ChannelXo[1, ch].InvertPhase + ", " + devcon.ChannelXo[1, ch].XOLinkLR + "\n";
                 report += "   lp " + devcon.ChannelXo[1, ch].LpParams[0].ToString("X") + ", " + devcon.ChannelXo[1, ch].LpParams[1].ToString("X") + ", " + devcon.ChannelXo[1, ch].LpParams[2].ToString("X") + ", " + devcon.ChannelXo[1, ch].LpParams[3].ToString("X") + ", " + devcon.ChannelXo[1, ch].LpParams[4].ToString("X") + ", " + devcon.ChannelXo[1, ch].LpParams[5].ToString("X") + "\n";
@@ -221,13 +221,13 @@ namespace DspAmp
             report = "........................................\nDL REPORT\n........................................\n";
 
             report += "\nPRESET A\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelDl[0, ch].AbsoluteDelay + ", " + devcon.ChannelDl[0, ch].RelativeDelay + ", " + devcon.ChannelDl[0, ch].FineDelaySettings + ", " + devcon.ChannelDl[0, ch].Delay.ToString("X") + "\n";
             }
 
             report += "\nPRESET B\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   ch " + (ch + 1) + ", " + devcon.ChannelDl[1, ch].AbsoluteDelay + ", " + devcon.ChannelDl[1, ch].RelativeDelay + ", " + devcon.ChannelDl[1, ch].FineDelaySettings + ", " + devcon.ChannelDl[1, ch].Delay.ToString("X") + "\n";
             }
@@ -244,13 +244,13 @@ namespace DspAmp
             report += "\nIN\n\n";
             // The 6 inputs match the 6 Sensitivity entries in the general report. The 9 outputs
             // match the 9 channels used everywhere else.
-            for (ch = 0; ch < 6; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_INPUTS; ch++)
             {
                 report += "   " + devcon.DeviceIO.InChannels[ch].ChannelIndex + ", " + devcon.DeviceIO.InChannels[ch].ChannelType + "\n";
             }
 
             report += "\nOUT (" + devcon.DeviceIO.AuxInputEnable + ")\n\n";
-            for (ch = 0; ch < 9; ch++)
+            for (ch = 0; ch < DeviceConfiguration.NUM_OUTPUTS; ch++)
             {
                 report += "   " + devcon.DeviceIO.OutChannels[ch].ChannelIndex + ", " + devcon.DeviceIO.OutChannels[ch].ChannelType + ", " + devcon.DeviceIO.OutChannels[ch].LoudspeakerType + ", " + devcon.DeviceIO.OutChannels[ch].CanBridge + ", " + devcon.DeviceIO.OutChannels[ch].Bridged + ", " + devcon.DeviceIO.OutChannels[ch].SubOnly + ", " + devcon.DeviceIO.OutChannels[ch].Preout + ", " + devcon.DeviceIO.OutChannels[ch].External + ", " + devcon.DeviceIO.OutChannels[ch].Enabled + ", " + devcon.DeviceIO.OutChannels[ch].HigherBandChannelIndex + ", " + devcon.DeviceIO.OutChannels[ch].LowerBandChannelIndex + ", " + devcon.DeviceIO.OutChannels[ch].LeftRightChannelIndex + "\n";
             }

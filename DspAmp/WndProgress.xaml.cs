@@ -370,7 +370,7 @@ namespace DspAmp
 
                         // One packet per output channel. Byte 2 is the loop position, and the
                         // channel's own ChannelIndex follows in byte 3.
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             usbdev.WR_PACKET[2] = (byte)i;
                             usbdev.WR_PACKET[3] = (byte)devcon.DeviceIO.OutChannels[i].ChannelIndex;
@@ -405,7 +405,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
                         // One packet per channel and preset, 9 × 2 = 18 in all, each carrying a
                         // single level float.
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             foreach (Defines.PRESETS cPreset in presets)
                             {
@@ -438,7 +438,7 @@ namespace DspAmp
                             usbdev.WR_PACKET[1] = 0x00;
                             // One packet per input, six in all, with the input number in byte 2
                             // and the sensitivity in byte 3.
-                            for (i = 0; i < 6; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_INPUTS; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)i;
                                 usbdev.WR_PACKET[3] = devcon.Sensitivity[i];
@@ -459,7 +459,7 @@ namespace DspAmp
                         //-- 写EQ均衡参数
                         usbdev.WR_PACKET[0] = 0x73;
                         usbdev.WR_PACKET[1] = 0x00;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             foreach (Defines.PRESETS cPreset in presets)
                             {
@@ -492,7 +492,7 @@ namespace DspAmp
                                     // Each packet carries five interleaved filters. Half 0 sends
                                     // filters 0, 2, 4, 6 and 8, and half 1 sends filters 1, 3, 5,
                                     // 7 and 9. The k loop starts two past the half's first filter.
-                                    for (k = ulCnt + 2; k < 10; k = k + 2)
+                                    for (k = ulCnt + 2; k < EQSettings.NUM_FILTERS; k = k + 2)
                                     {
                                         uval.uval = devcon.ChannelEq[(int)cPreset, i].Filters[k].P1;
                                         usbdev.WR_PACKET[4 + cCnt++] = uval.b0;
@@ -531,7 +531,7 @@ namespace DspAmp
                         //-- 写EQ敏感点参数
                         usbdev.WR_PACKET[0] = 0x76;
                         usbdev.WR_PACKET[1] = 0x00;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             foreach (Defines.PRESETS cPreset in presets)
                             {
@@ -591,7 +591,7 @@ namespace DspAmp
                         // opposite nesting of the EQ sections. Each sends 2 × 9 = 18 packets.
                         foreach (Defines.PRESETS cPreset in presets)
                         {
-                            for (i = 0; i < 9; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
@@ -688,7 +688,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0x00;
                         foreach (Defines.PRESETS cPreset in presets)
                         {
-                            for (i = 0; i < 9; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
@@ -754,7 +754,7 @@ namespace DspAmp
                             usbdev.WR_PACKET[1] = 0x00;
                             // DEEQ covers 8 channels, one fewer than the other per-channel
                             // sections. Each half has four filters: 0, 2, 4, 6 or 1, 3, 5, 7.
-                            for (i = 0; i < 8; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_DEEQ_CURVES; i++)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -778,7 +778,7 @@ namespace DspAmp
                                     usbdev.WR_PACKET[cCnt++] = uval.b3;
                                     // Four filters of 12 bytes end at index 51, so padding starts
                                     // at index 52.
-                                    for (j = ulCnt + 2; j < 8; j = j + 2)
+                                    for (j = ulCnt + 2; j < DESettings.NUM_FILTERS; j = j + 2)
                                     {
                                         uval.uval = devcon.FrontDeeq[i].Filters[j].P1;
                                         usbdev.WR_PACKET[cCnt++] = uval.b0;
@@ -1152,7 +1152,7 @@ namespace DspAmp
                         //-- 获取输出配置参数
                         usbdev.WR_PACKET[0] = 0xA4;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             usbdev.WR_PACKET[2] = (byte)i;
                             for (j = 3; j < usbdev.PACKET_SIZE; j++)
@@ -1189,7 +1189,7 @@ namespace DspAmp
                         //-- 获取电平增益参数
                         usbdev.WR_PACKET[0] = 0x7E;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             // A single request per channel returns both presets: PRE in bytes 2 to
                             // 5 and POST in bytes 6 to 9. A read therefore takes 9 packets, while
@@ -1254,7 +1254,7 @@ namespace DspAmp
                         //-- 获取EQ均衡参数
                         usbdev.WR_PACKET[0] = 0x73;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             foreach (Defines.PRESETS cPreset in presets)
                             {
@@ -1290,7 +1290,7 @@ namespace DspAmp
                                     // Type 1 and 2. Every other filter is given Type 0. Code that
                                     // looks at Type after a read sees only these two values as
                                     // typed.
-                                    for (k = ulCnt + 2; k < 10; k = k + 2)
+                                    for (k = ulCnt + 2; k < EQSettings.NUM_FILTERS; k = k + 2)
                                     {
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
@@ -1323,7 +1323,7 @@ namespace DspAmp
                         //-- 获取EQ敏感点参数
                         usbdev.WR_PACKET[0] = 0x76;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                         {
                             foreach (Defines.PRESETS cPreset in presets)
                             {
@@ -1376,7 +1376,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0xFF;
                         foreach (Defines.PRESETS cPreset in presets)
                         {
-                            for (i = 0; i < 9; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;        //请求通道
@@ -1428,7 +1428,7 @@ namespace DspAmp
                         usbdev.WR_PACKET[1] = 0xFF;
                         foreach (Defines.PRESETS cPreset in presets)
                         {
-                            for (i = 0; i < 9; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_OUTPUTS; i++)
                             {
                                 usbdev.WR_PACKET[2] = (byte)cPreset;
                                 usbdev.WR_PACKET[3] = (byte)i;
@@ -1487,7 +1487,7 @@ namespace DspAmp
                         {
                             usbdev.WR_PACKET[0] = 0x86;
                             usbdev.WR_PACKET[1] = 0xFF;
-                            for (i = 0; i < 8; i++)
+                            for (i = 0; i < DeviceConfiguration.NUM_DEEQ_CURVES; i++)
                             {
                                 for (ulCnt = 0; ulCnt <= 1; ulCnt++)
                                 {
@@ -1514,7 +1514,7 @@ namespace DspAmp
                                     uval.b3 = usbdev.RD_PACKET[cCnt++];
                                     devcon.FrontDeeq[i].Filters[ulCnt].P3 = uval.uval;
                                     devcon.FrontDeeq[i].Filters[ulCnt].Type = ulCnt + 1;
-                                    for (k = ulCnt + 2; k < 8; k = k + 2)
+                                    for (k = ulCnt + 2; k < DESettings.NUM_FILTERS; k = k + 2)
                                     {
                                         uval.b0 = usbdev.RD_PACKET[cCnt++];
                                         uval.b1 = usbdev.RD_PACKET[cCnt++];
@@ -1669,7 +1669,7 @@ namespace DspAmp
                         //-- 获取预设名称
                         usbdev.WR_PACKET[0] = 0xD8;
                         usbdev.WR_PACKET[1] = 0xFF;
-                        for (i = 0; i < 7; i++)
+                        for (i = 0; i < DeviceConfiguration.NUM_HARDWARE_PRESETS; i++)
                         {
                             // Preset slots are requested by number starting at 1, not 0.
                             usbdev.WR_PACKET[2] = (byte)(i + 1);
