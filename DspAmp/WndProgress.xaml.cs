@@ -203,7 +203,7 @@ namespace DspAmp
                     // step adds the last one, giving 169. The 0x7A and 0x7D packets add nothing.
                     // When CUSTOMIZATION is 1, the skipped sections remove 25 steps (0xA3 1, 0xC2
                     // 6, 0x86 16, 0x92 1, 0xC6 1), giving 144.
-                    if (usbdev.CUSTOMIZATION == 1)
+                    if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         maximum = 144;
                     else
                         maximum = 169;
@@ -223,7 +223,7 @@ namespace DspAmp
                     // in a single reply, and the final 0xA6 step sets progress straight to maximum
                     // rather than adding one, so the bar always ends at maximum when the sequence
                     // completes.
-                    if (usbdev.CUSTOMIZATION == 1)
+                    if (usbdev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         maximum = 146;
                     else
                         maximum = 166;
@@ -310,7 +310,7 @@ namespace DspAmp
                         System.Threading.Thread.Sleep(50);
 
                         //-- 写输入配置参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             // Source and Preset are written with 0x7A and 0x7D, but read back with
                             // 0x84 and 0x85. These two packets add nothing to progress.
@@ -325,7 +325,7 @@ namespace DspAmp
                             System.Threading.Thread.Sleep(50);
                         }
 
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0x7D;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -338,7 +338,7 @@ namespace DspAmp
                             System.Threading.Thread.Sleep(50);
                         }
 
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xA3;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -432,7 +432,7 @@ namespace DspAmp
                         }
 
                         //-- 写灵敏度参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xC2;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -748,7 +748,7 @@ namespace DspAmp
                         }
 
                         //-- 写DEEQ滤波参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0x86;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -916,7 +916,7 @@ namespace DspAmp
 
                         System.Threading.Thread.Sleep(50);
 
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0x92;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -933,7 +933,7 @@ namespace DspAmp
                             System.Threading.Thread.Sleep(50);
                         }
 
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xC6;
                             usbdev.WR_PACKET[1] = 0x00;
@@ -1115,7 +1115,7 @@ namespace DspAmp
                         System.Threading.Thread.Sleep(50);
 
                         //-- 获取输入配置参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xA3;
                             usbdev.WR_PACKET[1] = 0xFF;
@@ -1225,7 +1225,7 @@ namespace DspAmp
                         }
 
                         //-- 获取灵敏度参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xC2;
                             usbdev.WR_PACKET[1] = 0xFF;
@@ -1483,7 +1483,7 @@ namespace DspAmp
                         System.Threading.Thread.Sleep(50);
 
                         //-- 获取DEEQ滤波参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0x86;
                             usbdev.WR_PACKET[1] = 0xFF;
@@ -1648,7 +1648,7 @@ namespace DspAmp
                         System.Threading.Thread.Sleep(50);
 
                         //-- 获取Flatten状态
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0x92;
                             usbdev.WR_PACKET[1] = 0xFF;
@@ -1724,7 +1724,7 @@ namespace DspAmp
                         }
 
                         //-- 读设备基础参数
-                        if (usbdev.CUSTOMIZATION != 1)
+                        if (usbdev.CUSTOMIZATION != AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
                         {
                             usbdev.WR_PACKET[0] = 0xC6;
                             usbdev.WR_PACKET[1] = 0xFF;

@@ -579,7 +579,7 @@ namespace DspAmp
 
 			// In this customization only the power tab stays visible. It is selected so that the
 			// dialog does not open on a hidden tab.
-			if (dev.CUSTOMIZATION == 1)
+			if (dev.CUSTOMIZATION == AP_ENUMS.CUSTOMIZATION_INSTYLE_AG)
 			{
 				TabSignals.Visibility = Visibility.Collapsed;
 				TabTimes.Visibility = Visibility.Collapsed;
