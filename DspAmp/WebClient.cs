@@ -36,12 +36,12 @@ namespace DspAmp
         public static int CheckUpdate(string model, string sw_ver, string fw_ver)
         {
             int res = -1;
-            string URI = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
+            string url = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
 
             HttpWebResponse webResponse = null;
             try
             {
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(URI);
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
                 webRequest.Method = "GET";
                 webRequest.MaximumAutomaticRedirections = 4;
                 webRequest.MaximumResponseHeadersLength = 4;
@@ -113,12 +113,12 @@ namespace DspAmp
         public static int AutoCheckUpdate(string model, string sw_ver, string fw_ver)
         {
             int res = -1;
-            string URI = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
+            string url = BaseAddr + "r=extern/check_update&model=" + Escape(model) + "&verSW=" + Escape(sw_ver) + "&verFW=" + Escape(fw_ver);
 
             HttpWebResponse webResponse = null;
             try
             {
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(URI);
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
                 webRequest.Method = "GET";
                 webRequest.MaximumAutomaticRedirections = 4;
                 webRequest.MaximumResponseHeadersLength = 4;
