@@ -21,20 +21,20 @@ namespace DspAmp
             LanguageManager.SetElementStyle(Button1, caption1);
             // Header gradient runs top to bottom: white at offset 0 (top) and the yellow-olive
             // colour at offset 1 (bottom).
-            System.Windows.Media.LinearGradientBrush b = new System.Windows.Media.LinearGradientBrush();
+            System.Windows.Media.LinearGradientBrush brush = new System.Windows.Media.LinearGradientBrush();
 
-            System.Windows.Media.Color c1 = System.Windows.Media.Color.FromRgb(172, 172, 0);
-            System.Windows.Media.Color c2 = System.Windows.Media.Color.FromRgb(255,255,255);
-            double o1 =1;
-            double o2 = 0;
+            System.Windows.Media.Color start = System.Windows.Media.Color.FromRgb(172, 172, 0);
+            System.Windows.Media.Color end = System.Windows.Media.Color.FromRgb(255,255,255);
+            double startoffset =1;
+            double endoffset = 0;
 
-            b.GradientStops.Add(new GradientStop(c1, o1));
-            b.GradientStops.Add(new GradientStop(c2, o2));
+            brush.GradientStops.Add(new GradientStop(start, startoffset));
+            brush.GradientStops.Add(new GradientStop(end, endoffset));
             
-            b.StartPoint = new System.Windows.Point(0.5, 0);
-            b.EndPoint = new System.Windows.Point(0.5, 1);
+            brush.StartPoint = new System.Windows.Point(0.5, 0);
+            brush.EndPoint = new System.Windows.Point(0.5, 1);
 
-            rctHeader.Fill = b;
+            rctHeader.Fill = brush;
 
             MessageBoxResult = 0;
             Persistent = persistent;
