@@ -243,7 +243,7 @@ namespace CarConfigCtrl
             // The reference seat is read per preset, with dc.Preset as the index. A value outside
             // the REFERENCE_POSITION cases still becomes the property value, but RefPosChanged
             // then changes no radio.
-            ReferencePosition = (REFERENCE_POSITION)dc.DelayReferencePosition[(int)dc.Preset];
+            ReferencePosition = (REFERENCE_POSITION)dc.DelayReferencePosition[dc.Preset];
 
             RefPos_FL.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FL_Checked);
             RefPos_FC.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FC_Checked);
@@ -265,14 +265,14 @@ namespace CarConfigCtrl
             // The stored value is mapped by raw number: 0 FL, 1 FC, 2 FR, 3 RC. Any other value
             // leaves all four radios as they were. ReferencePosition takes the stored value too,
             // so the property and the radios agree.
-            switch (dc.DelayReferencePosition[(int)dc.Preset])
+            switch (dc.DelayReferencePosition[dc.Preset])
             {
                 case 0: RefPos_FL.IsChecked = true; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = false; RefPos_RC.IsChecked = false; break;
                 case 1: RefPos_FL.IsChecked = false; RefPos_FC.IsChecked = true; RefPos_FR.IsChecked = false; RefPos_RC.IsChecked = false; break;
                 case 2: RefPos_FL.IsChecked = false; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = true; RefPos_RC.IsChecked = false; break;
                 case 3: RefPos_FL.IsChecked = false; RefPos_FC.IsChecked = false; RefPos_FR.IsChecked = false; RefPos_RC.IsChecked = true; break;
             }
-            ReferencePosition = (REFERENCE_POSITION)dc.DelayReferencePosition[(int)dc.Preset];
+            ReferencePosition = (REFERENCE_POSITION)dc.DelayReferencePosition[dc.Preset];
 
             RefPos_FL.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FL_Checked);
             RefPos_FC.Checked += new RoundCheckBoxCtrl.RoundCheckBox.CheckedHandler(RefPos_FC_Checked);
