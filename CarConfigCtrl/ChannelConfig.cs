@@ -120,7 +120,7 @@ namespace CarConfigCtrl
                 // Reordering the branches changes which side such values land on. The subwoofer
                 // branches compare the whole byte: 0x88 & 0x28 == 0x08 and 0x88 & 0x48 == 0x08, so
                 // 0x88 falls through every masked test and reaches the SBL branch.
-                if (((Byte)config.ChannelType & 0x28) == 0x28) // FLS
+                if (((CHANNEL_TYPE)config.ChannelType & CHANNEL_TYPE.CT_FRONTLEFT) == CHANNEL_TYPE.CT_FRONTLEFT) // FLS
                 {
                     // There is no default case, so an unlisted LoudspeakerType draws nothing and
                     // raises no error.
@@ -213,7 +213,7 @@ namespace CarConfigCtrl
                             break;
                     }
                 }
-                else if (((Byte)config.ChannelType & 0x30) == 0x30) // FRS
+                else if (((CHANNEL_TYPE)config.ChannelType & CHANNEL_TYPE.CT_FRONTRIGHT) == CHANNEL_TYPE.CT_FRONTRIGHT) // FRS
                 {
                     // Mirrors the front-left branch with FR_ names. Here the link parts must be
                     // R_cx, which Select and Warning also list by type name.
@@ -297,7 +297,7 @@ namespace CarConfigCtrl
                             break;
                     }
                 }
-                else if (((Byte)config.ChannelType & 0x48) == 0x48) // RLS
+                else if (((CHANNEL_TYPE)config.ChannelType & CHANNEL_TYPE.CT_REARLEFT) == CHANNEL_TYPE.CT_REARLEFT) // RLS
                 {
                     // The rear sides list only a woofer, a tweeter and the woofer-plus-tweeter
                     // pair. Any other code, including the mid and three-driver codes used at the
@@ -335,7 +335,7 @@ namespace CarConfigCtrl
                             break;
                     }
                 }
-                else if (((Byte)config.ChannelType & 0x50) == 0x50) // RRS
+                else if (((CHANNEL_TYPE)config.ChannelType & CHANNEL_TYPE.CT_REARRIGHT) == CHANNEL_TYPE.CT_REARRIGHT) // RRS
                 {
                     switch (config.LoudspeakerType)
                     {
@@ -368,7 +368,7 @@ namespace CarConfigCtrl
                             break;
                     }
                 }
-                else if (((Byte)config.ChannelType & 0x60) == 0x60) // CNS
+                else if (((CHANNEL_TYPE)config.ChannelType & CHANNEL_TYPE.CT_CENTER) == CHANNEL_TYPE.CT_CENTER) // CNS
                 {
                     // Unlike the side branches, the centre treats 0x01 and 0x21, and 0x04 and
                     // 0x24, as different cases with different named parts. Codes with 0x40 set,
@@ -410,19 +410,19 @@ namespace CarConfigCtrl
                             break;
                     }
                 }
-                else if ((Byte)config.ChannelType == 0x88) // SBL
+                else if ((CHANNEL_TYPE)config.ChannelType == CHANNEL_TYPE.CT_SUBWOOFERLEFT) // SBL
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Color = this.ChannelColor;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Tag = i;
                 }
-                else if ((Byte)config.ChannelType == 0x90) // SBR
+                else if ((CHANNEL_TYPE)config.ChannelType == CHANNEL_TYPE.CT_SUBWOOFERRIGHT) // SBR
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Color = this.ChannelColor;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Tag = i;
                 }
-                else if ((Byte)config.ChannelType == 0x80) // SB
+                else if ((CHANNEL_TYPE)config.ChannelType == CHANNEL_TYPE.CT_SUBWOOFER) // SB
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Color = this.ChannelColor;
