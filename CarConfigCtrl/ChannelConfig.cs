@@ -104,10 +104,10 @@ namespace CarConfigCtrl
         /// <summary>
         /// Makes visible, colours and tags the parts for one output channel, chosen by ChannelType
         /// and LoudspeakerType. Only Visibility.Visible is ever set here, so parts shown for an
-        /// earlier layout stay visible unless hidden elsewhere. Every part gets Tag = i, so Select
-        /// and Warning reach it only when i equals that channel's PhysicalIndex.
+        /// earlier layout stay visible unless hidden elsewhere. Every part gets Tag = physicalIndex,
+        /// so Select and Warning reach it only when physicalIndex equals that channel's PhysicalIndex.
         /// </summary>
-        public void UpdateDrawing(Int32 i, DeviceConfigurationCtrl.OutChannelConfig config)
+        public void UpdateDrawing(Int32 physicalIndex, DeviceConfigurationCtrl.OutChannelConfig config)
         {
             // A name that FindName cannot resolve gives null, and setting a property on it throws.
             // A part of another type fails the cast. Either way the exception is caught below. Any
@@ -133,21 +133,21 @@ namespace CarConfigCtrl
                         case 0x41:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = physicalIndex;
                             break;
                         case 0x02:
                         case 0x22:
                         case 0x42:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = physicalIndex;
                             break;
                         case 0x04:
                         case 0x24:
                         case 0x44:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = physicalIndex;
                             break;
                         // A two-driver set on one channel: both drivers and their crossover link
                         // get the same colour and tag. The link part must be an L_cx here, or the
@@ -161,9 +161,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Color = this.ChannelColor;
                             ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = i;
-                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = physicalIndex;
+                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md")).Tag = physicalIndex;
                             break;
                         // This pairing draws the tweeter at FL_Tw_r1, not at FL_Tw_r0 as the
                         // single-tweeter and other tweeter sets do.
@@ -176,9 +176,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r1")).Color = this.ChannelColor;
                             ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r1")).Tag = i;
-                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r1")).Tag = physicalIndex;
+                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Tw")).Tag = physicalIndex;
                             break;
                         case 0x16:
                         case 0x36:
@@ -189,9 +189,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Color = this.ChannelColor;
                             ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Md_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = i;
-                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Md_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = physicalIndex;
+                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Md_Tw")).Tag = physicalIndex;
                             break;
                         // Three drivers share a single link part, FL_CX_link_Wf_Md_Tw, rather than
                         // the two-driver links.
@@ -206,10 +206,10 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Color = this.ChannelColor;
                             ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = i;
-                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Tw_r0")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Md_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FL_Wf_r2")).Tag = physicalIndex;
+                            ((L_cx)this.ChannelLayoutContainer.FindName("FL_CX_link_Wf_Md_Tw")).Tag = physicalIndex;
                             break;
                     }
                 }
@@ -224,21 +224,21 @@ namespace CarConfigCtrl
                         case 0x41:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = physicalIndex;
                             break;
                         case 0x02:
                         case 0x22:
                         case 0x42:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = physicalIndex;
                             break;
                         case 0x04:
                         case 0x24:
                         case 0x44:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = physicalIndex;
                             break;
                         case 0x13:
                         case 0x33:
@@ -249,9 +249,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Color = this.ChannelColor;
                             ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = i;
-                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = physicalIndex;
+                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md")).Tag = physicalIndex;
                             break;
                         case 0x15:
                         case 0x35:
@@ -262,9 +262,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r1")).Color = this.ChannelColor;
                             ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r1")).Tag = i;
-                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r1")).Tag = physicalIndex;
+                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Tw")).Tag = physicalIndex;
                             break;
                         case 0x16:
                         case 0x36:
@@ -275,9 +275,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Color = this.ChannelColor;
                             ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Md_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = i;
-                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Md_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = physicalIndex;
+                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Md_Tw")).Tag = physicalIndex;
                             break;
                         case 0x17:
                         case 0x37:
@@ -290,10 +290,10 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Color = this.ChannelColor;
                             ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md_Tw")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = i;
-                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md_Tw")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Tw_r0")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Md_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("FR_Wf_r2")).Tag = physicalIndex;
+                            ((R_cx)this.ChannelLayoutContainer.FindName("FR_CX_link_Wf_Md_Tw")).Tag = physicalIndex;
                             break;
                     }
                 }
@@ -309,14 +309,14 @@ namespace CarConfigCtrl
                         case 0x41:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Tag = physicalIndex;
                             break;
                         case 0x04:
                         case 0x24:
                         case 0x44:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Tag = physicalIndex;
                             break;
                         // The rear-left link is an L_cx; the rear-right link in the next branch is
                         // an R_cx.
@@ -329,9 +329,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Color = this.ChannelColor;
                             ((L_cx)this.ChannelLayoutContainer.FindName("RL_CX_link")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Tag = i;
-                            ((L_cx)this.ChannelLayoutContainer.FindName("RL_CX_link")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Wf_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RL_Tw_r0")).Tag = physicalIndex;
+                            ((L_cx)this.ChannelLayoutContainer.FindName("RL_CX_link")).Tag = physicalIndex;
                             break;
                     }
                 }
@@ -344,14 +344,14 @@ namespace CarConfigCtrl
                         case 0x41:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Tag = physicalIndex;
                             break;
                         case 0x04:
                         case 0x24:
                         case 0x44:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Tag = physicalIndex;
                             break;
                         case 0x15:
                         case 0x35:
@@ -362,9 +362,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Color = this.ChannelColor;
                             ((R_cx)this.ChannelLayoutContainer.FindName("RR_CX_link")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Tag = i;
-                            ((R_cx)this.ChannelLayoutContainer.FindName("RR_CX_link")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Wf_r1")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("RR_Tw_r0")).Tag = physicalIndex;
+                            ((R_cx)this.ChannelLayoutContainer.FindName("RR_CX_link")).Tag = physicalIndex;
                             break;
                     }
                 }
@@ -378,22 +378,22 @@ namespace CarConfigCtrl
                         case 0x01:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c1c2")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c1c2")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c1c2")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c1c2")).Tag = physicalIndex;
                             break;
                         case 0x04:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1c2")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1c2")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1c2")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1c2")).Tag = physicalIndex;
                             break;
                         case 0x21:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Tag = physicalIndex;
                             break;
                         case 0x24:
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Visibility = Visibility.Visible;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Tag = physicalIndex;
                             break;
                         // The paired case reuses the CN_Wf_c2 and CN_Tw_c1 parts of the single
                         // 0x21 and 0x24 cases, linked by a C_cx.
@@ -404,9 +404,9 @@ namespace CarConfigCtrl
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Color = this.ChannelColor;
                             ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Color = this.ChannelColor;
                             ((C_cx)this.ChannelLayoutContainer.FindName("CN_CX_link")).Color = this.ChannelColor;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Tag = i;
-                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Tag = i;
-                            ((C_cx)this.ChannelLayoutContainer.FindName("CN_CX_link")).Tag = i;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Wf_c2")).Tag = physicalIndex;
+                            ((Loudspeaker)this.ChannelLayoutContainer.FindName("CN_Tw_c1")).Tag = physicalIndex;
+                            ((C_cx)this.ChannelLayoutContainer.FindName("CN_CX_link")).Tag = physicalIndex;
                             break;
                     }
                 }
@@ -414,19 +414,19 @@ namespace CarConfigCtrl
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Color = this.ChannelColor;
-                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Tag = i;
+                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_L")).Tag = physicalIndex;
                 }
                 else if ((CHANNEL_TYPE)config.ChannelType == CHANNEL_TYPE.CT_SUBWOOFERRIGHT) // SBR
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Color = this.ChannelColor;
-                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Tag = i;
+                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB_R")).Tag = physicalIndex;
                 }
                 else if ((CHANNEL_TYPE)config.ChannelType == CHANNEL_TYPE.CT_SUBWOOFER) // SB
                 {
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Visibility = Visibility.Visible;
                     ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Color = this.ChannelColor;
-                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Tag = i;
+                    ((Subwoofer)this.ChannelLayoutContainer.FindName("SB")).Tag = physicalIndex;
                 }
             }
             catch (Exception exp)
