@@ -514,14 +514,14 @@ namespace DraggingEqualizerCtrl
                 4.30103f                   
             };
 
-            Pinpoint[] pinpoints = new Pinpoint[10];
+            Pinpoint[] pinpoints = new Pinpoint[DefaultValues.PINPOINTS];
 
             // The first group becomes the left boundary (type 1). LoadEqualizer moves it to XMin
             // whatever X is given here.
             pinpoints[0] = new Pinpoint(
                 freqs[2], 
                 (gains[0] + gains[1] + gains[2] + gains[3]) * 0.1f / 4,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 1);
 
             // Groups 1 to 8 are normal pinpoints (type 0). The last group (bands 28-30) becomes the
@@ -529,56 +529,56 @@ namespace DraggingEqualizerCtrl
             pinpoints[1] = new Pinpoint(
                 freqs[5],
                 (gains[4] + gains[5] + gains[6]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[2] = new Pinpoint(
                 freqs[8],
                 (gains[7] + gains[8] + gains[9]) * 0.1f / 3,
-                17, 
+                DefaultValues.DEFAULT_EQ_BANDWIDTH, 
                 0);
 
             pinpoints[3] = new Pinpoint(
                 freqs[11],
                 (gains[10] + gains[11] + gains[12]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[4] = new Pinpoint(
                 freqs[14],
                 (gains[13] + gains[14] + gains[15]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[5] = new Pinpoint(
                 freqs[17],
                 (gains[16] + gains[17] + gains[18]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[6] = new Pinpoint(
                 freqs[20],
                 (gains[19] + gains[20] + gains[21]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[7] = new Pinpoint(
                 freqs[23],
                 (gains[22] + gains[23] + gains[24]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             pinpoints[8] = new Pinpoint(
                 freqs[26],
                 (gains[25] + gains[26] + gains[27]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 0);
 
             // The right boundary (type 2).
             pinpoints[9] = new Pinpoint(
                 freqs[29],
                 (gains[28] + gains[29] + gains[30]) * 0.1f / 3,
-                17,
+                DefaultValues.DEFAULT_EQ_BANDWIDTH,
                 2);
 
             return LoadEqualizer(pinpoints);
