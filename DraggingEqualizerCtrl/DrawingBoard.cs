@@ -1312,15 +1312,15 @@ namespace DraggingEqualizerCtrl
         /// </summary>
         private bool RemovePinpoint(EqPinpoint pinpoint)
         {
-            double left_bw;
+            double bw;
             EqPinpoint to_be_deleted = null;
             // Search other pinpoint to delete
             foreach (EqPinpoint other in eq_pinpoints)
             {
                 if (other != pinpoint)
                 {
-                    left_bw = Math.Max(other.GetBandwidth(), pinpoint.GetBandwidth());
-                    if (Math.Abs(other.Position.X - pinpoint.Position.X) < left_bw)
+                    bw = Math.Max(other.GetBandwidth(), pinpoint.GetBandwidth());
+                    if (Math.Abs(other.Position.X - pinpoint.Position.X) < bw)
                     {
                         to_be_deleted = other;
                         break;
