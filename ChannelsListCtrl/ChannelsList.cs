@@ -35,7 +35,7 @@ namespace ChannelsListCtrl
         /// Per physical row: 0 = not selected, 1 = single selection, 2 = added with Ctrl.
         /// GetSelectedChannel only reports rows holding 1.
         /// </summary>
-        private int[] channel_selection = new int[9];
+        private int[] channel_selection = new int[NCHSMAX];
         public readonly System.Windows.Media.Color SELECTED_CHANNEL_COLOR 
             = System.Windows.Media.Colors.DodgerBlue;
         public readonly System.Windows.Media.Color MULTI_SELECTION_COLOR
@@ -727,7 +727,7 @@ namespace ChannelsListCtrl
             Rectangle[] rect_select               = { sel1, sel2, sel3, sel4, sel5, sel6, sel7, sel8, sel9 };
             Rectangle[] rect_select_bridged       = { sel12, null, sel34, null, sel56, sel67, sel78, sel89, null };
             
-            for (int i_ch = 0; i_ch < 9; i_ch++)
+            for (int i_ch = 0; i_ch < NCHSMAX; i_ch++)
             {
                 if (device_channel_index[i_ch] == -1)
                     continue;
@@ -849,10 +849,10 @@ namespace ChannelsListCtrl
             Point p_pixel = e.MouseDevice.GetPosition(((Border)sender));
             // The border height is split into nine equal bands to find the clicked row. A click on
             // the bottom edge can give 9, which the range check below rejects.
-            int selected_ch = (int)(p_pixel.Y / (fy / 9));
+            int selected_ch = (int)(p_pixel.Y / (fy / NCHSMAX));
             int selected_ch_physical = devconf.DeviceIO.GetPhysicalIndex(selected_ch);
 
-            if ((selected_ch_physical >= 0) && (selected_ch_physical < 9))
+            if ((selected_ch_physical >= 0) && (selected_ch_physical < NCHSMAX))
             {
                 if (devconf.DeviceIO.OutChannels[selected_ch_physical].Enabled
                     && devconf.DeviceIO.OutChannels[selected_ch_physical].ChannelType != 0)
