@@ -785,9 +785,9 @@ namespace ChannelsListCtrl
                             {
                                 ((Rectangle)rect_select.GetValue(i_ch)).Visibility = Visibility.Visible;
                             }
-                            this.channel_selection[i_ch] = 2;
+                            this.channel_selection[i_ch] = ClistItem_Visibility.ClistItem_VisSelected;
                         }
-                        else if (this.channel_selection[i_ch] == 2)
+                        else if (this.channel_selection[i_ch] == ClistItem_Visibility.ClistItem_VisSelected)
                         {
                             if (this.devconf.DeviceIO.OutChannels[index].Bridged)
                             {
