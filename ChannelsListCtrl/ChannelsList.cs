@@ -845,11 +845,11 @@ namespace ChannelsListCtrl
 
         private void Border_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            double fy = ((Border)sender).ActualHeight;
+            double border_height = ((Border)sender).ActualHeight;
             Point p_pixel = e.MouseDevice.GetPosition(((Border)sender));
             // The border height is split into nine equal bands to find the clicked row. A click on
             // the bottom edge can give 9, which the range check below rejects.
-            int selected_ch = (int)(p_pixel.Y / (fy / NCHSMAX));
+            int selected_ch = (int)(p_pixel.Y / (border_height / NCHSMAX));
             int selected_ch_physical = devconf.DeviceIO.GetPhysicalIndex(selected_ch);
 
             if ((selected_ch_physical >= 0) && (selected_ch_physical < NCHSMAX))
