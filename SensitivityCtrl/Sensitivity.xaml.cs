@@ -25,7 +25,7 @@ namespace SensitivityCtrl
             SensitivitySlider[] Sensitivities = new SensitivitySlider[] { L1, L2, L3, L4, L5, L6 };
             RoundCheckBoxCtrl.RoundCheckBox[] Clips = new RoundCheckBoxCtrl.RoundCheckBox[] { clip1, clip2, clip3, clip4, clip5, clip6 };
             TextBlock[] Labs = new TextBlock[] { Ch1, Ch2, Ch3, Ch4, Ch5, Ch6 };
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; i++)
             {
                 Sensitivities[i].IsEnabled = false;
                 Clips[i].Opacity = 0.25;
@@ -45,7 +45,7 @@ namespace SensitivityCtrl
             LayoutReset();
             devconf = dc;
             SensitivitiesLink.IsChecked = false;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; i++)
             {
                 if (devconf.DeviceIO.InChannels[i].ChannelType != DeviceConfigurationCtrl.InChannelIDs.DisabledChId)
                 {
@@ -94,7 +94,7 @@ namespace SensitivityCtrl
         public void SetClips(byte[] clips)
         {
             RoundCheckBoxCtrl.RoundCheckBox[] Clips = new RoundCheckBoxCtrl.RoundCheckBox[] { clip1, clip2, clip3, clip4, clip5, clip6 };
-            if (clips.Length == 6)
+            if (clips.Length == DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS)
             {
                 for (int i = 0; i < clips.Length; i++)
                 {
@@ -121,7 +121,7 @@ namespace SensitivityCtrl
                         (devconf.DeviceIO.InChannels[(sender as SensitivitySlider).Index - 1].ChannelType != DeviceConfigurationCtrl.InChannelIDs.BatteryChId) &&
                         (devconf.DeviceIO.InChannels[(sender as SensitivitySlider).Index - 1].ChannelType != DeviceConfigurationCtrl.InChannelIDs.LinChId))
                     {
-                        for (int Index = 0; Index < 6; Index++)
+                        for (int Index = 0; Index < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; Index++)
                         {
                             if (((sender as SensitivitySlider).Index != (Index + 1)) &&
                                 (devconf.DeviceIO.InChannels[Index].ChannelType != DeviceConfigurationCtrl.InChannelIDs.DisabledChId) &&
@@ -154,7 +154,7 @@ namespace SensitivityCtrl
             SensitivitySlider[] Sensitivities = new SensitivitySlider[] { L1, L2, L3, L4, L5, L6 };
             double Max = SensitivitySlider.SLIDER_MIN;
             double Min = SensitivitySlider.SLIDER_MAX;
-            for (int Index = 0; Index < 6; Index++)
+            for (int Index = 0; Index < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; Index++)
             {
                 if (devconf.DeviceIO.InChannels[Index].ChannelType != DeviceConfigurationCtrl.InChannelIDs.DisabledChId &&
                     devconf.DeviceIO.InChannels[Index].ChannelType != DeviceConfigurationCtrl.InChannelIDs.BatteryChId &&
@@ -166,7 +166,7 @@ namespace SensitivityCtrl
                 }
             }                   
 
-            for (int Index = 0; Index < 6; Index++)
+            for (int Index = 0; Index < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; Index++)
             {
                 if (devconf.DeviceIO.InChannels[Index].ChannelType != DeviceConfigurationCtrl.InChannelIDs.DisabledChId &&
                     devconf.DeviceIO.InChannels[Index].ChannelType != DeviceConfigurationCtrl.InChannelIDs.BatteryChId &&
@@ -192,7 +192,7 @@ namespace SensitivityCtrl
         private void SensitivitiesLink_Unchecked(object sender, RoutedEventArgs e)
         {
             SensitivitySlider[] Sensitivities = new SensitivitySlider[] { L1, L2, L3, L4, L5, L6 };
-            for (int Index = 0; Index < 6; Index++)
+            for (int Index = 0; Index < DeviceConfigurationCtrl.DeviceIO.NUM_INPUTS; Index++)
             {
                 if (Sensitivities[Index] != null)
                 {
