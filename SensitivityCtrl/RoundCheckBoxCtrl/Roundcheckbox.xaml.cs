@@ -39,7 +39,7 @@ namespace RoundCheckBoxCtrl
 
 
         public static DependencyProperty ColorProperty =
-            DependencyProperty.Register("Color", typeof(System.Windows.Media.Color), typeof(RoundCheckBox), new FrameworkPropertyMetadata(Colors.Transparent, new PropertyChangedCallback(IsColorChanged)));
+            DependencyProperty.Register("Color", typeof(System.Windows.Media.Color), typeof(RoundCheckBox), new FrameworkPropertyMetadata(Colors.Transparent, new PropertyChangedCallback(ColorChanged)));
         public System.Windows.Media.Color Color
         {
             get { return (System.Windows.Media.Color)GetValue(ColorProperty); }
@@ -48,7 +48,7 @@ namespace RoundCheckBoxCtrl
         /// <summary>
         /// Rebuilds the fill so that a new Color keeps the opacity of the current checked state.
         /// </summary>
-        private static void IsColorChanged(System.Windows.DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static void ColorChanged(System.Windows.DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             RoundCheckBox ctrl = d as RoundCheckBox;
             if (ctrl != null)
