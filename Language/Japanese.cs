@@ -4,7 +4,7 @@ using static Language.Polish;
 namespace Language
 {
     /// <summary>
-    /// The built-in Japanese pack: the same groups, keys and fonts as English.cs.
+    /// The built-in Japanese pack: the same groups, keys and font sizes as English.cs.
     /// </summary>
     public static class Japanese
     {
