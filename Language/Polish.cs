@@ -186,8 +186,8 @@ namespace Language
             lang.Items.Add(new LabelItem(GROUP_LEVELS_PRESETS_SOURCES_DISPLAY, "0603", "AP5.9bit", APBIT_FONTFAMILY, DEFAULT_DISPLAY_ROW2_FONTSIZE));
 
             // The labels "fw: ", "drc: ", "sn: " and "bl: " end in a space that is part of the
-            // text. The lines from "0701" to "1001" each take a size from a different display row
-            // constant: 4, 4, 5 and 6.
+            // text. The lines from "0701" to "1001" take their sizes from the display row
+            // constants 4, 4, 5 and 6.
             lang.Items.Add(new LabelItem(GROUP_LEVELS_PRESETS_SOURCES_DISPLAY, "0701", "fw: ", DEFAULT_FONTFAMILY, DEFAULT_DISPLAY_ROW4_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_LEVELS_PRESETS_SOURCES_DISPLAY, "0801", "drc: ", DEFAULT_FONTFAMILY, DEFAULT_DISPLAY_ROW4_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_LEVELS_PRESETS_SOURCES_DISPLAY, "0901", "sn: ", DEFAULT_FONTFAMILY, DEFAULT_DISPLAY_ROW5_FONTSIZE));
@@ -460,8 +460,7 @@ namespace Language
             lang.Items.Add(new LabelItem(GROUP_MESSAGES, "0802", "Błąd zdalnego serwera.", DEFAULT_FONTFAMILY, DEFAULT_HUGE_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_MESSAGES, "0803", "Oprogramowanie lub aktualizacja dla twojego urządzenia jest dostępna.\nCzy chcesz je pobrać?", DEFAULT_FONTFAMILY, DEFAULT_NORMAL_FONTSIZE));
 
-            // Button keys start with "99", the same digits as GROUP_BUTTONS. In other groups the
-            // keys do not repeat their own group code this way.
+            // Button keys start with "99", the same digits as GROUP_BUTTONS.
             lang.Items.Add(new LabelItem(GROUP_BUTTONS, "9901", "Zamknij", DEFAULT_FONTFAMILY, DEFAULT_NORMAL_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_BUTTONS, "9902", "Tak", DEFAULT_FONTFAMILY, DEFAULT_NORMAL_FONTSIZE));
             lang.Items.Add(new LabelItem(GROUP_BUTTONS, "9903", "Nie", DEFAULT_FONTFAMILY, DEFAULT_NORMAL_FONTSIZE));
