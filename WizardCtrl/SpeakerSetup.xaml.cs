@@ -980,36 +980,36 @@ namespace WizardCtrl
             // mirrored click handlers guarantee.
             if (FL_CX_Wf_Tw_checked && FR_CX_Wf_Tw_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLIIX_LF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLIIX_LF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_FL_CX_Wf_Tw.IsChecked.Value;
                 // The midrange flag is ORed in so the linked three-way entry records whether a
                 // midrange sits behind the crossover.
                 if (FL_Md_checked)
                 {
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE);
+                    soc.LoudspeakerType[index] = soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE;
                 }
                 index += 1;
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLIIX_RF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLIIX_RF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_FR_CX_Wf_Tw.IsChecked.Value;
                 if (FR_Md_checked)
                 {
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE);
+                    soc.LoudspeakerType[index] = soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE;
                 }
                 index += 1;
             }
             else if (FL_CX_Md_Tw_checked && FR_CX_Md_Tw_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLII_LFCX;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MF_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLII_LFCX;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MF_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_FL_CX_Md_Tw.IsChecked.Value;
 
                 
                 // The right channel goes at index + 1 before the woofers, so the crossover pair
                 // always takes the first two slots of this block.
-                soc.ChannelType[index + 1] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLII_RFCX;
-                soc.LoudspeakerType[index + 1] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MF_LINKED_CROSSOVER);
+                soc.ChannelType[index + 1] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_PLII_RFCX;
+                soc.LoudspeakerType[index + 1] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MF_LINKED_CROSSOVER;
                 soc.IsBridged[index + 1] = Chk_FR_CX_Md_Tw.IsChecked.Value;
 
                 // temp counts the slots written. Example: both woofers selected gives 2 + 1 + 1 =
@@ -1019,18 +1019,18 @@ namespace WizardCtrl
                 {
                     // When a separate woofer channel exists, both the crossover channel and the
                     // woofer channel get the antiphase-bridged flag.
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
-                    soc.ChannelType[index + 2] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
-                    soc.LoudspeakerType[index + 2] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
+                    soc.LoudspeakerType[index] = soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
+                    soc.ChannelType[index + 2] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
+                    soc.LoudspeakerType[index + 2] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 2] = Chk_FL_Wf.IsChecked.Value;
                     temp += 1;
                 }
 
                 if (FR_Wf_checked)
                 {
-                    soc.LoudspeakerType[index + 1] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index + 1] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
-                    soc.ChannelType[index + 3] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
-                    soc.LoudspeakerType[index + 3] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
+                    soc.LoudspeakerType[index + 1] = soc.LoudspeakerType[index + 1] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
+                    soc.ChannelType[index + 3] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
+                    soc.LoudspeakerType[index + 3] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 3] = Chk_FR_Wf.IsChecked.Value;
                     temp += 1;
                 }
@@ -1039,12 +1039,12 @@ namespace WizardCtrl
             }
             else if (FL_CX_Wf_Md_checked && FR_CX_Wf_Md_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_HF_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_HF_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_FL_CX_Wf_Md.IsChecked.Value;
 
-                soc.ChannelType[index + 1] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
-                soc.LoudspeakerType[index + 1] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_HF_LINKED_CROSSOVER);
+                soc.ChannelType[index + 1] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
+                soc.LoudspeakerType[index + 1] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_HF_LINKED_CROSSOVER;
                 soc.IsBridged[index + 1] = Chk_FR_CX_Wf_Md.IsChecked.Value;
 
                 // This has the same layout as the Md_Tw block, with the separate tweeters at index
@@ -1052,18 +1052,18 @@ namespace WizardCtrl
                 int temp = 2;
                 if (FL_Tw_checked)
                 {
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
-                    soc.ChannelType[index + 2] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_HF;
-                    soc.LoudspeakerType[index + 2] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
+                    soc.LoudspeakerType[index] = soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
+                    soc.ChannelType[index + 2] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_HF;
+                    soc.LoudspeakerType[index + 2] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 2] = Chk_FL_Tw.IsChecked.Value;
                     temp += 1;
                 }
                 
                 if (FR_Tw_checked)
                 {
-                    soc.LoudspeakerType[index + 1] = (Defines.LOUDSPEAKER_TYPE)(soc.LoudspeakerType[index + 1] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
-                    soc.ChannelType[index + 3] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_HF;
-                    soc.LoudspeakerType[index + 3] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED);
+                    soc.LoudspeakerType[index + 1] = soc.LoudspeakerType[index + 1] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
+                    soc.ChannelType[index + 3] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_HF;
+                    soc.LoudspeakerType[index + 3] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 3] = Chk_FR_Tw.IsChecked.Value;
                     temp += 1;
                 }
@@ -1088,45 +1088,45 @@ namespace WizardCtrl
 
                 if (FL_Tw_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_HF;
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_HF;
                     // ORing with UNSPECIFIED leaves the driver type unchanged when the side is not
                     // a full three-way.
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseLS);
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseLS;
                     soc.IsBridged[index] = Chk_FL_Tw.IsChecked.Value;
                     index +=1;
                 }
                 if (FR_Tw_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_HF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseRS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_HF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseRS;
                     soc.IsBridged[index] = Chk_FR_Tw.IsChecked.Value;
                     index += 1;
                 }
                 if (FL_Md_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_MF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE | antiphaseLS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_MF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE | antiphaseLS;
                     soc.IsBridged[index] = Chk_FL_Md.IsChecked.Value;
                     index += 1;
                 }
                 if (FR_Md_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_MF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE | antiphaseRS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_MF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MIDRANGE | antiphaseRS;
                     soc.IsBridged[index] = Chk_FR_Md.IsChecked.Value;
                     index += 1;
                 }
                 if (FL_Wf_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseLS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseLS;
                     soc.IsBridged[index] = Chk_FL_Wf.IsChecked.Value;
                     index += 1;
                 }
                 if (FR_Wf_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseRS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseRS;
                     soc.IsBridged[index] = Chk_FR_Wf.IsChecked.Value;
                     index += 1;
                 }
@@ -1134,12 +1134,12 @@ namespace WizardCtrl
 
             if (RL_CX_Wf_Tw_checked && RR_CX_Wf_Tw_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_S_LF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_S_LF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_RL_CX_Wf_Tw.IsChecked.Value;
                 index += 1;
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_S_RF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_S_RF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_RR_CX_Wf_Tw.IsChecked.Value;
                 index += 1;
             }
@@ -1160,29 +1160,29 @@ namespace WizardCtrl
 
                 if (RL_Tw_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_LB_HF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseLS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_LB_HF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseLS;
                     soc.IsBridged[index] = Chk_RL_Tw.IsChecked.Value;
                     index += 1;
                 }
                 if (RR_Tw_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_RB_HF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseRS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_RB_HF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseRS;
                     soc.IsBridged[index] = Chk_RR_Tw.IsChecked.Value;
                     index += 1;
                 }
                 if (RL_Wf_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_LB_LF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseLS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_LB_LF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseLS;
                     soc.IsBridged[index] = Chk_RL_Wf.IsChecked.Value;
                     index += 1;
                 }
                 if (RR_Wf_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_RB_LF;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseRS);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_RB_LF;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseRS;
                     soc.IsBridged[index] = Chk_RR_Wf.IsChecked.Value;
                     index += 1;
                 }
@@ -1190,8 +1190,8 @@ namespace WizardCtrl
 
             if (CN_CX_Wf_Tw_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_C_LF;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER);
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_C_LF;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_3WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_LINKED_CROSSOVER;
                 soc.IsBridged[index] = Chk_CN_CX_Wf_Tw.IsChecked.Value;
                 index += 1;
             }
@@ -1208,15 +1208,15 @@ namespace WizardCtrl
                 // front and rear order.
                 if (CN_Wf_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_C;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseCN);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_C;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | antiphaseCN;
                     soc.IsBridged[index] = Chk_CN_Wf.IsChecked.Value;
                     index += 1;
                 }
                 if (CN_Tw_checked)
                 {
-                    soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_CRS;
-                    soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)(Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseCN);
+                    soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_CRS;
+                    soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | antiphaseCN;
                     soc.IsBridged[index] = Chk_CN_Tw.IsChecked.Value;
                     index += 1;
                 }
@@ -1224,19 +1224,19 @@ namespace WizardCtrl
 
             if (SB_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SUB;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SUB;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
                 soc.IsBridged[index] = Chk_SB.IsChecked.Value;
                 index += 1;
             }
             else if (SB_L_checked && SB_R_checked)
             {
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SBL;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SBL;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
                 soc.IsBridged[index] = Chk_SB_L.IsChecked.Value;
                 index += 1;
-                soc.ChannelType[index] = (Defines.CHANNEL_TYPE)Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SBR;
-                soc.LoudspeakerType[index] = (Defines.LOUDSPEAKER_TYPE)Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
+                soc.ChannelType[index] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_SBR;
+                soc.LoudspeakerType[index] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_SUBWOOFER;
                 soc.IsBridged[index] = Chk_SB_R.IsChecked.Value;
                 index += 1;
             }
