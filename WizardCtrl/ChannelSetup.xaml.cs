@@ -382,8 +382,7 @@ namespace WizardCtrl
                 Color = Colors.LightGreen;
                 if (OnConfigurationWarning != null)
                 {
-                    ConfigurationWarningEventArgs a = new ConfigurationWarningEventArgs((int)ClassDefines.ConfigurationWarning.CHANNEL_INDEX);
-                    OnConfigurationWarning(this, a);
+                    OnConfigurationWarning(this, new ConfigurationWarningEventArgs((int)ClassDefines.ConfigurationWarning.CHANNEL_INDEX));
                 }
             }
             else
@@ -391,8 +390,7 @@ namespace WizardCtrl
                 Color = Colors.Red;
                 if (OnConfigurationWarning != null)
                 {
-                    ConfigurationWarningEventArgs a = new ConfigurationWarningEventArgs((int)ClassDefines.ConfigurationWarning.CHANNEL_INDEX_ALREADY_IN_USE);
-                    OnConfigurationWarning(this, a);
+                    OnConfigurationWarning(this, new ConfigurationWarningEventArgs((int)ClassDefines.ConfigurationWarning.CHANNEL_INDEX_ALREADY_IN_USE));
                 }
             }
         }
