@@ -541,7 +541,7 @@ namespace WizardCtrl
             // EnoughChannels reads only the first nine output channels, so OutChannels must hold
             // at least nine entries. devconf must be set through Init before any click handler
             // runs, because every handler ends in ApplyConstraints, which calls this method.
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < DeviceIO.NUM_OUTPUTS; i++)
             {
                 // Disabled channels count toward nothing. An enabled channel adds to exactly one
                 // of full-range or sub-only, and may also add to the bridgeable count.

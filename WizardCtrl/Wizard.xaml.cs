@@ -415,8 +415,8 @@ namespace WizardCtrl
             if (page == PageInput)
             {
                 int layout = SelectedInputLayout();
-                byte[] channels = new byte[6];
-                for (int i = 0; i < 6; i++)
+                byte[] channels = new byte[DeviceIO.NUM_INPUTS];
+                for (int i = 0; i < DeviceIO.NUM_INPUTS; i++)
                 {
                     channels[i] = INPUT_LAYOUTS[layout, i];
                     devconf.DeviceIO.InChannels[i].ChannelType = channels[i];
@@ -505,7 +505,7 @@ namespace WizardCtrl
             for (int layout = 0; layout < 9; layout++)
             {
                 bool match = (devconf.DeviceIO.AuxInputEnable == INPUT_LAYOUT_AUX[layout]);
-                for (int i = 0; i < 6 && match; i++)
+                for (int i = 0; i < DeviceIO.NUM_INPUTS && match; i++)
                     match = (devconf.DeviceIO.InChannels[i].ChannelType == INPUT_LAYOUTS[layout, i]);
                 if (match)
                     return layout;
