@@ -402,7 +402,7 @@ namespace WizardCtrl
         public void LoadChannelIndex()
         {
             int i;
-            List<UpDownItem> value = new List<UpDownItem>();
+            List<UpDownItem> fullRange = new List<UpDownItem>();
             List<UpDownItem> bridged = new List<UpDownItem>();
             List<UpDownItem> subwoofer = new List<UpDownItem>();
             // Physical outputs still free for unbridged positions. It starts as 0..NCHSOUT-1 and
@@ -450,7 +450,7 @@ namespace WizardCtrl
                             // names both. Logical 3 gives "3/4".
                             bridged.Add(new UpDownItem(i, devconf.DeviceIO.OutChannels[i].ChannelIndex, logicalIndex.ToString() + "/" + (logicalIndex + 1).ToString()));
                         }
-                        value.Add(new UpDownItem(i, devconf.DeviceIO.OutChannels[i].ChannelIndex, logicalIndex.ToString()));
+                        fullRange.Add(new UpDownItem(i, devconf.DeviceIO.OutChannels[i].ChannelIndex, logicalIndex.ToString()));
                     }
                 }
             }
@@ -484,7 +484,7 @@ namespace WizardCtrl
                             ch_index[i].ObjectList.AddRange(subwoofer);
                         }
  
-                        ch_index[i].ObjectList.AddRange(value);
+                        ch_index[i].ObjectList.AddRange(fullRange);
                      }
                 }
             }

@@ -1012,9 +1012,9 @@ namespace WizardCtrl
                 soc.LoudspeakerType[index + 1] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_2WAY | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_MF_LINKED_CROSSOVER;
                 soc.IsBridged[index + 1] = Chk_FR_CX_Md_Tw.IsChecked.Value;
 
-                // temp counts the slots written. Example: both woofers selected gives 2 + 1 + 1 =
+                // slots counts the slots written. Example: both woofers selected gives 2 + 1 + 1 =
                 // 4, so index moves past the woofer slots at index + 2 and index + 3.
-                int temp = 2;
+                int slots = 2;
                 if (FL_Wf_checked)
                 {
                     // When a separate woofer channel exists, both the crossover channel and the
@@ -1023,7 +1023,7 @@ namespace WizardCtrl
                     soc.ChannelType[index + 2] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_LF;
                     soc.LoudspeakerType[index + 2] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 2] = Chk_FL_Wf.IsChecked.Value;
-                    temp += 1;
+                    slots += 1;
                 }
 
                 if (FR_Wf_checked)
@@ -1032,10 +1032,10 @@ namespace WizardCtrl
                     soc.ChannelType[index + 3] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_LF;
                     soc.LoudspeakerType[index + 3] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_FULLRANGE | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 3] = Chk_FR_Wf.IsChecked.Value;
-                    temp += 1;
+                    slots += 1;
                 }
 
-                index += temp;
+                index += slots;
             }
             else if (FL_CX_Wf_Md_checked && FR_CX_Wf_Md_checked)
             {
@@ -1049,14 +1049,14 @@ namespace WizardCtrl
 
                 // This has the same layout as the Md_Tw block, with the separate tweeters at index
                 // + 2 and index + 3.
-                int temp = 2;
+                int slots = 2;
                 if (FL_Tw_checked)
                 {
                     soc.LoudspeakerType[index] = soc.LoudspeakerType[index] | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.ChannelType[index + 2] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_L_HF;
                     soc.LoudspeakerType[index + 2] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 2] = Chk_FL_Tw.IsChecked.Value;
-                    temp += 1;
+                    slots += 1;
                 }
                 
                 if (FR_Tw_checked)
@@ -1065,10 +1065,10 @@ namespace WizardCtrl
                     soc.ChannelType[index + 3] = Defines.CHANNEL_TYPE.CHANNEL_TYPE_DOLBY_R_HF;
                     soc.LoudspeakerType[index + 3] = Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_TWEETER | Defines.LOUDSPEAKER_TYPE.LOUDSPEAKER_TYPE_ANTIPHASE_BRIDGED;
                     soc.IsBridged[index + 3] = Chk_FR_Tw.IsChecked.Value;
-                    temp += 1;
+                    slots += 1;
                 }
                 
-                index += temp;
+                index += slots;
             }
             else
             {

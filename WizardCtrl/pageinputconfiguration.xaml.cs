@@ -19,18 +19,18 @@ namespace WizardCtrl
 		}
 
 		/// <summary>
-		/// Shows the diagram and selector state for layout i, which runs from 1 to 9. Any other
+		/// Shows the diagram and selector state for the given layout, numbered 1 to 9. Any other
 		/// value matches no case and changes nothing: the radio buttons, diagram elements and
 		/// SubComp keep their current state. Each case sets all nine radio buttons, so the result
 		/// does not depend on WPF's radio grouping or on which option was checked before.
 		/// </summary>
-		public void SelectOption(int i)
+		public void SelectOption(int layout)
 		{
 			// Only three visibility patterns occur. Layouts 1, 6 and 7 show the two-line diagram
 			// (Master1 plus Aux1). All other layouts show the single Master line. SubComp and its
 			// label are shown only for layouts 1 and 2. When adding a layout, set every element in
 			// its case, because nothing is reset between calls.
-			switch (i)
+			switch (layout)
 			{
 				case 1:
 					OptionConfig1.IsChecked = true;
