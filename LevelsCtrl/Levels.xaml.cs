@@ -27,7 +27,7 @@ namespace LevelsCtrl
         public delegate void HelpModeEventHandler(object sender, HelpEventArgs e);
         public event HelpModeEventHandler HelpModeEvent = null;
 
-        private const int NUM_OUTPUTS = 9;
+        private const int NUM_OUTPUTS = DeviceIO.NUM_OUTPUTS;
         // Output levels are attenuations; the volume sliders span what the device read accepts
         // (master 0.001..1, subwoofer above 0.25..1).
         private const double LEVEL_MIN_DB = -40.0;
