@@ -89,7 +89,7 @@ namespace FilterSettingsCtrl
         {
             XOSettings xo = dc.ChannelXo[dc.Preset, dc.Channel];
             loading = true;
-            FilterTypeCombo.SelectedIndex = (xo.FilterType >= 0 && xo.FilterType <= 3) ? xo.FilterType : ReferenceFilterSettings.FILTER_OFF;
+            FilterTypeCombo.SelectedIndex = (xo.FilterType >= 0 && xo.FilterType <= ReferenceFilterSettings.FILTER_BP) ? xo.FilterType : ReferenceFilterSettings.FILTER_OFF;
             FilterModelCombo.SelectedIndex = xo.FilterModel == ReferenceFilterSettings.MODEL_BUTTERWORTH ? 1 : 0;
             FillSlopes();
             LpFcCombo.SelectedIndex = (xo.LpFr >= 0 && xo.LpFr < filter_frequencies.Length) ? xo.LpFr : -1;
