@@ -315,7 +315,6 @@ namespace DspAmp
                 // Reads 8 rows of 6 consecutive registers, 48 in all, starting at this address.
                 // Each read increments reg, so row r, gain g sits at 0xF0C00056 + 6*r + g.
                 uint reg = 0xF0C00056;
-                string response;
                 int status;
                 uint response_data;
 
