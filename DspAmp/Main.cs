@@ -349,7 +349,7 @@ namespace DspAmp
 
         void wiz_OnCancelRequest(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult = false;
+            this.DialogResult = false;
             this.Close();
         }
 
@@ -605,7 +605,7 @@ namespace DspAmp
                         {
                             // The edited configuration is exposed only here, on the finalize page.
                             this.dc = this.wiz.devconf;
-                            DialogResult = DialogResult = true;
+                            DialogResult = true;
                             this.Close();
                         }
 
@@ -625,7 +625,7 @@ namespace DspAmp
                         if (this.wiz.CurrentPage == 4)
                         {
                             this.dc = this.wiz.devconf;
-                            DialogResult = DialogResult = true;
+                            DialogResult = true;
                             this.Close();
                         }
 
