@@ -310,7 +310,7 @@ namespace DspAmp
         /// visibility it uses, which means a later call fully overrides an earlier one. The only
         /// exception is the LabelSubComp text when the amplifier bits read 3.
         /// </summary>
-        public void SelectOption(int i)
+        public void SelectOption(int layout)
         {
             // Bits 7-6 of ExternalAmplifiers give the subwoofer source: 0 fronts, 1 rear, 2 rear
             // plus fronts. For example 0x80 & 0xC0 = 0x80, and shifted right by 6 that is 2. The
@@ -338,7 +338,7 @@ namespace DspAmp
             // The argument is 1-based: option n uses row n-1 of InputConfigList and the language
             // item "0901" followed by the two-digit n. A value outside 1..9 matches no case and
             // leaves the label text and the grouping visibilities as they were.
-            switch (i)
+            switch (layout)
             {
                 // Master plus aux layouts show PathMaster1 spanning IN1 to IN4 and PathAux1
                 // spanning IN5 and IN6, and hide the single PathMaster bracket. Master-only
